@@ -1,0 +1,51 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SpaceModeGravityHints : MonoBehaviour, ITouchable2D {
+
+	public Text gravityText;
+	private GameObject hintsGameObj;
+
+	// Use this for initialization
+	void Start () {
+		hintsGameObj = GameObject.Find( "Hints" );
+
+		gravityText.text = TextManager.GetText( "Space Mode Gravity Hint" );
+	}
+	
+	public void OnTouchBegan(Vector2 point)
+	{
+		Destroy( hintsGameObj );
+		Destroy( gameObject );
+	}
+
+		public void OnTouchEnded()
+		{
+			
+		}
+		
+		public void OnTouchMoved(Vector2 point)
+		{
+			
+		}
+		
+		public void OnTouchStayed(Vector2 point)
+		{
+			
+		}
+
+		public void OnTouchEndedAnywhere()
+		{
+			
+		}
+		
+		public void OnTouchMovedAnywhere(Vector2 point)
+		{
+			
+		}
+		
+		public void OnTouchStayedAnywhere()
+		{
+			
+		}
+}

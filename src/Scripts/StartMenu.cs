@@ -1,0 +1,27 @@
+using UnityEngine;
+
+
+public class StartMenu : MonoBehaviour
+{
+    private bool isMenuTouched;
+
+
+    public StartMenu()
+    {
+    }
+
+    private void Start()
+    {
+        isMenuTouched = false;
+    }
+
+    public void menuTouched()
+    {
+        isMenuTouched = true;
+    }
+
+    public bool getIsMenuTouched()
+    {
+        return isMenuTouched;
+    }
+}
