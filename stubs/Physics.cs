@@ -1,0 +1,550 @@
+// A stand-in for the Unity engine (not the real thing): a plain 2D physics — bodies with gravity and
+// velocity, axis-aligned box colliders, Enter/Stay/Exit contact messages, pushing dynamic bodies out of
+// static and kinematic ones, and point raycasts. Enough for this game, nothing like Box2D.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public sealed class Rigidbody2D : Component
+	{
+		public Vector2 velocity;
+		public float angularVelocity;
+		public float gravityScale = 1f;
+		public float mass = 1f;
+		public bool isKinematic;
+		public bool simulated = true;
+		public RigidbodyConstraints2D constraints = RigidbodyConstraints2D.None;
+		internal Vector2? movePosition;
+		internal float? moveRotation;
+
+		public Vector2 position
+		{
+			get { return transform.position; }
+			set { transform.position = new Vector3(value.x, value.y, transform.position.z); }
+		}
+
+		public float rotation
+		{
+			get { return transform.eulerAngles.z; }
+			set { transform.rotation = Quaternion.FromZ(value); }
+		}
+
+		public bool freezeRotation
+		{
+			get { return (constraints & RigidbodyConstraints2D.FreezeRotation) != 0; }
+			set
+			{
+				if (value) constraints |= RigidbodyConstraints2D.FreezeRotation;
+				else constraints &= ~RigidbodyConstraints2D.FreezeRotation;
+			}
+		}
+
+		/// <summary>A force applied over the next fixed step (dv = F * fixedDeltaTime / mass), or an impulse.</summary>
+		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
+		{
+			float m = mass > 0f ? mass : 1f;
+			if (mode == ForceMode2D.Impulse) velocity += force / m;
+			else velocity += force * (Time.fixedDeltaTime / m);
+		}
+
+		/// <summary>Moves the body to that point during the next physics step.</summary>
+		public void MovePosition(Vector2 target) { movePosition = target; }
+
+		public void MoveRotation(float angle) { moveRotation = angle; }
+
+		internal override void CopyFrom(Component original, Func<object, object> remap)
+		{
+			Rigidbody2D o = (Rigidbody2D)original;
+			gravityScale = o.gravityScale;
+			mass = o.mass;
+			isKinematic = o.isKinematic;
+			simulated = o.simulated;
+			constraints = o.constraints;
+		}
+	}
+
+	/// <summary>An axis-aligned box in the world.</summary>
+	public struct Bounds
+	{
+		private Vector3 boxCenter;
+		private Vector3 boxExtents;
+
+		public Bounds(Vector3 center, Vector3 size)
+		{
+			boxCenter = center;
+			boxExtents = size * 0.5f;
+		}
+
+		public Vector3 center { get { return boxCenter; } set { boxCenter = value; } }
+		public Vector3 size { get { return boxExtents * 2f; } set { boxExtents = value * 0.5f; } }
+		public Vector3 extents { get { return boxExtents; } set { boxExtents = value; } }
+		public Vector3 min { get { return boxCenter - boxExtents; } }
+		public Vector3 max { get { return boxCenter + boxExtents; } }
+
+		public bool Contains(Vector3 point)
+		{
+			return point.x >= min.x && point.x <= max.x && point.y >= min.y && point.y <= max.y;
+		}
+
+		public bool Intersects(Bounds other)
+		{
+			return min.x <= other.max.x && max.x >= other.min.x && min.y <= other.max.y && max.y >= other.min.y;
+		}
+
+		public override string ToString() { return "Center: " + boxCenter + ", Extents: " + boxExtents; }
+	}
+
+	public class Collider2D : Behaviour
+	{
+		public bool isTrigger;
+		public Vector2 offset = Vector2.zero;
+
+		/// <summary>The body this collider moves with: on its object or the nearest parent.</summary>
+		public Rigidbody2D attachedRigidbody
+		{
+			get
+			{
+				if (ReferenceEquals(owner, null)) return null;
+				for (Transform t = owner.transform; !ReferenceEquals(t, null); t = t.parentTransform)
+				{
+					List<Component> list = t.gameObject.components;
+					for (int i = 0; i < list.Count; i++)
+					{
+						Rigidbody2D body = list[i] as Rigidbody2D;
+						if (!ReferenceEquals(body, null) && !body.destroyed) return body;
+					}
+				}
+				return null;
+			}
+		}
+
+		/// <summary>The local size of the shape (before scaling).</summary>
+		internal virtual Vector2 LocalSize { get { return Vector2.zero; } }
+
+		/// <summary>The world box: the shape's centre through the transform, its size through the
+		/// transform's scale and angle (the box around the turned box).</summary>
+		public Bounds bounds
+		{
+			get
+			{
+				float a, b, c, d, z;
+				Vector3 p;
+				owner.transform.Placement(out a, out b, out c, out d, out p, out z);
+				Vector2 s = LocalSize;
+				float w = Math.Abs(a) * s.x + Math.Abs(b) * s.y;
+				float h = Math.Abs(c) * s.x + Math.Abs(d) * s.y;
+				Vector3 centre = new Vector3(p.x + a * offset.x + b * offset.y, p.y + c * offset.x + d * offset.y, p.z);
+				return new Bounds(centre, new Vector3(w, h, 0f));
+			}
+		}
+
+		public bool OverlapPoint(Vector2 point)
+		{
+			return bounds.Contains(point);
+		}
+
+		/// <summary>Counts for physics: enabled, on an active scene object.</summary>
+		internal bool Live
+		{
+			get { return !destroyed && enabled && owner != null && owner.inScene && !owner.destroyed && owner.activeInHierarchy; }
+		}
+
+		internal override void CopyFrom(Component original, Func<object, object> remap)
+		{
+			base.CopyFrom(original, remap);
+			Collider2D o = (Collider2D)original;
+			isTrigger = o.isTrigger;
+			offset = o.offset;
+		}
+	}
+
+	public class BoxCollider2D : Collider2D
+	{
+		public Vector2 size = Vector2.one;
+
+		internal override Vector2 LocalSize { get { return size; } }
+
+		internal override void CopyFrom(Component original, Func<object, object> remap)
+		{
+			base.CopyFrom(original, remap);
+			size = ((BoxCollider2D)original).size;
+		}
+	}
+
+	/// <summary>A circle, treated as the box around it.</summary>
+	public class CircleCollider2D : Collider2D
+	{
+		public float radius = 0.5f;
+
+		internal override Vector2 LocalSize { get { return new Vector2(radius * 2f, radius * 2f); } }
+
+		internal override void CopyFrom(Component original, Func<object, object> remap)
+		{
+			base.CopyFrom(original, remap);
+			radius = ((CircleCollider2D)original).radius;
+		}
+	}
+
+	/// <summary>What a collision message receives: the OTHER side of the contact.</summary>
+	public class Collision2D
+	{
+		internal Collider2D otherSide;
+		internal Collider2D ownSide;
+
+		public Collider2D collider { get { return otherSide; } }
+		public Collider2D otherCollider { get { return ownSide; } }
+		public Rigidbody2D rigidbody { get { return otherSide.attachedRigidbody; } }
+		public Rigidbody2D otherRigidbody { get { return ownSide.attachedRigidbody; } }
+		public GameObject gameObject { get { return otherSide.gameObject; } }
+		public Transform transform { get { return otherSide.transform; } }
+		public bool enabled { get { return true; } }
+
+		public Vector2 relativeVelocity
+		{
+			get
+			{
+				Rigidbody2D a = otherSide.attachedRigidbody, b = ownSide.attachedRigidbody;
+				Vector2 va = a == null ? Vector2.zero : a.velocity;
+				Vector2 vb = b == null ? Vector2.zero : b.velocity;
+				return va - vb;
+			}
+		}
+	}
+
+	public struct RaycastHit2D
+	{
+		public Collider2D collider { get; internal set; }
+		public Vector2 point { get; internal set; }
+		public Vector2 centroid { get; internal set; }
+		public Vector2 normal { get; internal set; }
+		public float distance { get; internal set; }
+		public float fraction { get; internal set; }
+		public Transform transform { get { return collider == null ? null : collider.transform; } }
+		public Rigidbody2D rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+
+		public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
+	}
+
+	public static class Physics2D
+	{
+		public const int DefaultRaycastLayers = -5;   // every layer but 2, "Ignore Raycast"
+		public const int AllLayers = -1;
+		public static Vector2 gravity = new Vector2(0f, -9.81f);
+
+		internal static readonly bool[,] layerIgnored = new bool[32, 32];
+		internal static readonly HashSet<long> pairsIgnored = new HashSet<long>();
+
+		public static void IgnoreCollision(Collider2D collider1, Collider2D collider2, bool ignore = true)
+		{
+			if (collider1 == null || collider2 == null) return;
+			long key = PairKey(collider1, collider2);
+			if (ignore) pairsIgnored.Add(key);
+			else pairsIgnored.Remove(key);
+		}
+
+		public static bool GetIgnoreCollision(Collider2D collider1, Collider2D collider2)
+		{
+			return pairsIgnored.Contains(PairKey(collider1, collider2));
+		}
+
+		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
+		{
+			layerIgnored[layer1, layer2] = ignore;
+			layerIgnored[layer2, layer1] = ignore;
+		}
+
+		public static bool GetIgnoreLayerCollision(int layer1, int layer2)
+		{
+			return layerIgnored[layer1, layer2];
+		}
+
+		internal static long PairKey(Collider2D a, Collider2D b)
+		{
+			int lo = Math.Min(a.id, b.id), hi = Math.Max(a.id, b.id);
+			return ((long)lo << 32) | (uint)hi;
+		}
+
+		internal static bool Ignored(Collider2D a, Collider2D b)
+		{
+			return layerIgnored[a.gameObject.layer & 31, b.gameObject.layer & 31] || pairsIgnored.Contains(PairKey(a, b));
+		}
+
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
+		{
+			return Raycast(origin, direction, Mathf.Infinity, AllLayers);
+		}
+
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance)
+		{
+			return Raycast(origin, direction, distance, AllLayers);
+		}
+
+		/// <summary>With a zero direction: the live collider containing the point (the newest one where
+		/// several do). Otherwise the nearest box the ray enters within distance. Triggers count; without a
+		/// mask every layer counts.</summary>
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
+		{
+			List<Collider2D> colliders = World.colliders;
+			bool still = direction.sqrMagnitude < 1e-12f;
+			Vector2 dir = still ? Vector2.zero : direction.normalized;
+			RaycastHit2D best = new RaycastHit2D();
+			float bestDistance = float.PositiveInfinity;
+			for (int i = colliders.Count - 1; i >= 0; i--)
+			{
+				Collider2D c = colliders[i];
+				if (!c.Live || (layerMask & (1 << (c.gameObject.layer & 31))) == 0) continue;
+				Bounds b = c.bounds;
+				if (b.Contains(origin))
+				{
+					if (bestDistance > 0f)
+					{
+						best = Hit(c, origin, 0f, b);
+						bestDistance = 0f;
+					}
+					if (still) break;
+					continue;
+				}
+				if (still) continue;
+				float enter;
+				if (RayEntersBox(origin, dir, b, out enter) && enter <= distance && enter < bestDistance)
+				{
+					best = Hit(c, origin + dir * enter, enter, b);
+					bestDistance = enter;
+				}
+			}
+			return best;
+		}
+
+		private static RaycastHit2D Hit(Collider2D c, Vector2 point, float distance, Bounds b)
+		{
+			RaycastHit2D hit = new RaycastHit2D();
+			hit.collider = c;
+			hit.point = point;
+			hit.centroid = point;
+			hit.distance = distance;
+			return hit;
+		}
+
+		private static bool RayEntersBox(Vector2 o, Vector2 d, Bounds b, out float enter)
+		{
+			float tMin = 0f, tMax = float.PositiveInfinity;
+			float[] oo = { o.x, o.y }, dd = { d.x, d.y }, mn = { b.min.x, b.min.y }, mx = { b.max.x, b.max.y };
+			for (int i = 0; i < 2; i++)
+			{
+				if (Math.Abs(dd[i]) < 1e-9f)
+				{
+					if (oo[i] < mn[i] || oo[i] > mx[i]) { enter = 0f; return false; }
+					continue;
+				}
+				float t1 = (mn[i] - oo[i]) / dd[i], t2 = (mx[i] - oo[i]) / dd[i];
+				if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
+				tMin = Math.Max(tMin, t1);
+				tMax = Math.Min(tMax, t2);
+				if (tMin > tMax) { enter = 0f; return false; }
+			}
+			enter = tMin;
+			return true;
+		}
+
+		public static Collider2D OverlapPoint(Vector2 point)
+		{
+			return Raycast(point, Vector2.zero).collider;
+		}
+	}
+
+	/// <summary>The fixed step: move the bodies, push dynamic ones out of solids, find the contacts, then
+	/// send the messages.</summary>
+	internal static class PhysicsStep
+	{
+		private sealed class Contact
+		{
+			public Collider2D a;
+			public Collider2D b;
+			public bool trigger;
+		}
+
+		private const int ENTER = 0, STAY = 1, EXIT = 2;
+		private static readonly string[] COLLISION_MESSAGES = { "OnCollisionEnter2D", "OnCollisionStay2D", "OnCollisionExit2D" };
+		private static readonly string[] TRIGGER_MESSAGES = { "OnTriggerEnter2D", "OnTriggerStay2D", "OnTriggerExit2D" };
+		private const float SKIN = 0.0005f;   // each side: boxes closer than 0.001 touch
+
+		private static Dictionary<long, Contact> touching = new Dictionary<long, Contact>();
+
+		internal static void Clear() { touching.Clear(); }
+
+		public static void Step(float dt)
+		{
+			// 1. Move the bodies.
+			foreach (Rigidbody2D body in World.bodies.ToArray())
+			{
+				if (!BodyLive(body)) continue;
+				Integrate(body, dt);
+			}
+
+			// 2. Push dynamic bodies out of static and kinematic solids.
+			List<Collider2D> live = new List<Collider2D>();
+			foreach (Collider2D c in World.colliders)
+				if (c.Live) live.Add(c);
+			Resolve(live);
+
+			// 3. Contacts now, against contacts before.
+			Dictionary<long, Contact> now = new Dictionary<long, Contact>();
+			int n = live.Count;
+			float[] minX = new float[n], maxX = new float[n], minY = new float[n], maxY = new float[n];
+			Rigidbody2D[] owners = new Rigidbody2D[n];
+			for (int i = 0; i < n; i++)
+			{
+				Bounds box = live[i].bounds;
+				Vector3 lo = box.min, hi = box.max;
+				// Touching within a hair counts, so a body resting on a floor stays in contact.
+				minX[i] = lo.x - SKIN; maxX[i] = hi.x + SKIN;
+				minY[i] = lo.y - SKIN; maxY[i] = hi.y + SKIN;
+				owners[i] = live[i].attachedRigidbody;
+			}
+			for (int i = 0; i < n; i++)
+			{
+				Collider2D a = live[i];
+				Rigidbody2D ra = owners[i];
+				bool aHasBody = !ReferenceEquals(ra, null);
+				for (int j = i + 1; j < n; j++)
+				{
+					if (minX[i] > maxX[j] || maxX[i] < minX[j] || minY[i] > maxY[j] || maxY[i] < minY[j]) continue;
+					Rigidbody2D rb = owners[j];
+					if (aHasBody ? ReferenceEquals(ra, rb) : ReferenceEquals(rb, null)) continue;
+					Collider2D b = live[j];
+					if (Physics2D.Ignored(a, b)) continue;
+					long key = Physics2D.PairKey(a, b);
+					Contact old;
+					if (touching.TryGetValue(key, out old)) now[key] = old;
+					else now[key] = new Contact { a = a, b = b, trigger = a.isTrigger || b.isTrigger };
+				}
+			}
+
+			List<KeyValuePair<int, Contact>> events = new List<KeyValuePair<int, Contact>>();
+			foreach (KeyValuePair<long, Contact> old in touching)
+				if (!now.ContainsKey(old.Key)) events.Add(new KeyValuePair<int, Contact>(EXIT, old.Value));
+			foreach (KeyValuePair<long, Contact> c in now)
+				events.Add(new KeyValuePair<int, Contact>(touching.ContainsKey(c.Key) ? STAY : ENTER, c.Value));
+			touching = now;
+
+			// 4. The messages, to both sides (and to the body's object when the collider is on a child).
+			foreach (KeyValuePair<int, Contact> e in events)
+			{
+				Contact c = e.Value;
+				string message = c.trigger ? TRIGGER_MESSAGES[e.Key] : COLLISION_MESSAGES[e.Key];
+				Deliver(c.a, c.b, message, c.trigger);
+				Deliver(c.b, c.a, message, c.trigger);
+			}
+		}
+
+		private static bool BodyLive(Rigidbody2D body)
+		{
+			GameObject go = body.gameObject;
+			return !body.destroyed && body.simulated && go != null && go.inScene && !go.destroyed && go.activeInHierarchy;
+		}
+
+		private static void Integrate(Rigidbody2D body, float dt)
+		{
+			RigidbodyConstraints2D k = body.constraints;
+			if (body.movePosition.HasValue)
+			{
+				Vector2 target = body.movePosition.Value;
+				body.movePosition = null;
+				body.position = target;
+			}
+			else
+			{
+				if (!body.isKinematic)
+					body.velocity += Physics2D.gravity * (body.gravityScale * dt);
+				if ((k & RigidbodyConstraints2D.FreezePositionX) != 0) body.velocity = new Vector2(0f, body.velocity.y);
+				if ((k & RigidbodyConstraints2D.FreezePositionY) != 0) body.velocity = new Vector2(body.velocity.x, 0f);
+				if (body.velocity.x != 0f || body.velocity.y != 0f)
+				{
+					Vector3 p = body.transform.position;
+					body.transform.position = new Vector3(p.x + body.velocity.x * dt, p.y + body.velocity.y * dt, p.z);
+				}
+			}
+			if (body.moveRotation.HasValue)
+			{
+				body.rotation = body.moveRotation.Value;
+				body.moveRotation = null;
+			}
+			else
+			{
+				if ((k & RigidbodyConstraints2D.FreezeRotation) != 0) body.angularVelocity = 0f;
+				if (body.angularVelocity != 0f) body.transform.Rotate(0f, 0f, body.angularVelocity * dt);
+			}
+		}
+
+		private static void Resolve(List<Collider2D> live)
+		{
+			// The solids that stay put while pushing: no body or a kinematic one.
+			List<Collider2D> walls = new List<Collider2D>();
+			List<Bounds> wallBoxes = new List<Bounds>();
+			List<Collider2D> movers = new List<Collider2D>();
+			foreach (Collider2D c in live)
+			{
+				if (c.isTrigger) continue;
+				Rigidbody2D body = c.attachedRigidbody;
+				if (body == null || body.isKinematic)
+				{
+					walls.Add(c);
+					wallBoxes.Add(c.bounds);
+				}
+				else if (BodyLive(body)) movers.Add(c);
+			}
+			foreach (Collider2D mine in movers)
+			{
+				Rigidbody2D body = mine.attachedRigidbody;
+				Bounds box = mine.bounds;
+				for (int i = 0; i < walls.Count; i++)
+				{
+					if (!Overlap(box, wallBoxes[i]) || Physics2D.Ignored(mine, walls[i])) continue;
+					PushOut(body, box, wallBoxes[i]);
+					box = mine.bounds;
+				}
+			}
+		}
+
+		private static bool Overlap(Bounds a, Bounds b)
+		{
+			return a.min.x < b.max.x && a.max.x > b.min.x && a.min.y < b.max.y && a.max.y > b.min.y;
+		}
+
+		/// <summary>Moves the body out of the box along the axis it went in least, and stops its motion into it.</summary>
+		private static void PushOut(Rigidbody2D body, Bounds a, Bounds b)
+		{
+			float overlapX = Math.Min(a.max.x - b.min.x, b.max.x - a.min.x);
+			float overlapY = Math.Min(a.max.y - b.min.y, b.max.y - a.min.y);
+			if (overlapX <= 0f || overlapY <= 0f) return;
+			Vector3 p = body.transform.position;
+			Vector2 v = body.velocity;
+			if (overlapX < overlapY)
+			{
+				if (a.center.x < b.center.x) { p.x -= overlapX; if (v.x > 0f) v.x = 0f; }
+				else { p.x += overlapX; if (v.x < 0f) v.x = 0f; }
+			}
+			else
+			{
+				if (a.center.y < b.center.y) { p.y -= overlapY; if (v.y > 0f) v.y = 0f; }
+				else { p.y += overlapY; if (v.y < 0f) v.y = 0f; }
+			}
+			body.transform.position = p;
+			body.velocity = v;
+		}
+
+		private static void Deliver(Collider2D self, Collider2D other, string message, bool trigger)
+		{
+			GameObject go = self.gameObject;
+			if (go == null || go.destroyed || self.destroyed || !go.inScene) return;
+			object arg;
+			if (trigger) arg = other;
+			else arg = new Collision2D { ownSide = self, otherSide = other };
+			World.SendToScripts(go, message, arg);
+			Rigidbody2D body = self.attachedRigidbody;
+			if (body != null && !ReferenceEquals(body.gameObject, go) && !body.gameObject.destroyed)
+				World.SendToScripts(body.gameObject, message, arg);
+		}
+	}
+}

@@ -1,0 +1,293 @@
+using System.Globalization;
+using UnityEngine;
+using Xunit;
+
+// The UFO catcher scene in Normal mode (`game 1 LEVEL`), played through the host: jobs 7-14 and 17.
+public class GameSceneTests
+{
+	// A new phone with the sound on (as the title screen leaves it), the game opened and Start tapped.
+	static Session Play(int level = 1, int seed = 3, string prefs = null)
+	{
+		TestHost.NewData();
+		EngineHost.Reset();
+		PlayerPrefs.SetString("Sound", "enabled");
+		if (prefs != null)
+		{
+			PlayerPrefs.SetInt(prefs, 4);
+		}
+		Session s = TestHost.Open("game 1 " + level + " --seed " + seed, true);
+		s.Run("tap Start");
+		s.Run("wait 2");
+		return s;
+	}
+
+	static T Find<T>(string name) where T : Component
+	{
+		return GameObject.Find(name).GetComponent<T>();
+	}
+
+	static UFOCatcherClaw Claw { get { return Find<UFOCatcherClaw>("Claw"); } }
+	static UFOCatcherGameMode Game { get { return Find<UFOCatcherGameMode>("GameMode"); } }
+	static UFOCatcherTriesLeft Tries { get { return Find<UFOCatcherTriesLeft>("Tries"); } }
+	static UFOCatcherPlushiesToCatch Count { get { return Find<UFOCatcherPlushiesToCatch>("PlushiesToCatch"); } }
+	static UFOCatcherPlushyGenerator Generator { get { return Find<UFOCatcherPlushyGenerator>("PlushyGenerator"); } }
+	static UFOCatcherBoxPlushy Box { get { return Find<UFOCatcherBoxPlushy>("CatchBoxPlushy"); } }
+	static PowerUps PowerUps { get { return GameModeAndLevel.current.powerUps; } }
+
+	// The first plushy whose type is (or, with wrong, is not) the one in the box.
+	static GameObject Plushy(bool wrong = false)
+	{
+		return Generator.myPlushies.Find(p => (p.GetComponent<UFOCatcherPlushy>().type == Box.currentPlushy) != wrong);
+	}
+
+	// Holds the arrow that takes the claw over x.
+	static string MoveOver(Session s, float x)
+	{
+		float dx = x - Claw.transform.position.x;
+		int frames = Mathf.RoundToInt(Mathf.Abs(dx) / (UFOCatcherClaw.CLAW_VELOCITY_X * EngineHost.FRAME));
+		if (frames == 0)
+		{
+			return "";
+		}
+		string seconds = ((frames - 1) * EngineHost.FRAME).ToString(CultureInfo.InvariantCulture);
+		return s.Run("hold " + (dx < 0 ? "LeftArrow" : "RightArrow") + " " + seconds);
+	}
+
+	// Moves the claw over x, taps Catch, then waits until the claw is back from the bin and what it
+	// dropped there has been judged. Returns everything printed meanwhile.
+	static string CatchAt(Session s, float x, float after = 2f)
+	{
+		string output = MoveOver(s, x) + s.Run("tap CatchButton");
+		for (int i = 0; i < 40 && Claw.state != UFOCatcherClaw.CLAW_STATE_MOVE; i++)
+		{
+			output += s.Run("wait 0.5");
+		}
+		return output + s.Run("wait " + after.ToString(CultureInfo.InvariantCulture));
+	}
+
+	static string CatchTargets(Session s, int n)
+	{
+		string output = "";
+		for (int i = 0; i < n; i++)
+		{
+			output += CatchAt(s, Plushy().transform.position.x);
+		}
+		return output;
+	}
+
+	// Job 7: Start sets the level up.
+	[Fact]
+	public void StartShowsLevelHeartsCountTargetPlushiesAndDrops()
+	{
+		Session s = Play();
+		string screen = s.Run("show");
+		Assert.Contains("Level/Canvas/Text (-1.00, 8.00) \"LEVEL: 1\"", screen);
+		Assert.Contains("\"PLUSHIES TO CATCH: 3\"", screen);
+		Assert.Contains("Tries/Heart3", screen);
+		Assert.Contains("CatchBoxPlushy (-6.50, 7.50) " + GameScene.PlushyName(1, Box.currentPlushy), screen);
+		Assert.DoesNotContain("Start (", screen);
+		Assert.Contains("claw: move", screen);
+		Assert.Contains("game: play", screen);
+		Assert.Equal(5, Generator.myPlushies.Count);
+		Assert.Equal(2, Find<UFOCatcherCreditCoinGenerator>("CreditCoinGenerator").coins.Count);
+		Assert.Single(Find<PowerUpsMenu>("PowerUps").powerUpsList);
+	}
+
+	// Job 8: the arrows bring the claw over the target; caught and dropped in the bin: good job.
+	[Fact]
+	public void TargetCaughtAndDroppedInTheBinCountsDownAndPicksTheNext()
+	{
+		Session s = Play();
+		GameObject target = Plushy();
+		string output = CatchAt(s, target.transform.position.x);
+		Assert.Contains("sound: drop plushy", output);
+		Assert.Contains("sound: good job", output);
+		Assert.True(target == null);
+		Assert.Equal(2, Count.plushiesToCatch);
+		Assert.Contains("\"PLUSHIES TO CATCH: 2\"", s.Run("show"));
+		Assert.Equal(2, Box.caughtPlushies.Count);
+		Assert.Equal(3, Tries.tries);
+	}
+
+	// Job 9: a plushy of another type costs a heart and shows the wrong sign.
+	[Fact]
+	public void WrongPlushyInTheBinCostsAHeart()
+	{
+		Session s = Play();
+		string output = CatchAt(s, Plushy(true).transform.position.x, 0.2f);
+		Assert.Contains("sound: wrong", output);
+		string screen = s.Run("show");
+		Assert.Contains("WrongPlushy", screen);
+		Assert.DoesNotContain("Tries/Heart3", screen);
+		Assert.Equal(2, Tries.tries);
+		Assert.Equal(3, Count.plushiesToCatch);
+	}
+
+	// Job 10: the last target caught wins: stars, credits won and total, saved; Next Level loads level 2.
+	[Fact]
+	public void WinShowsStarsAndCreditsSavesAndNextLevelLoadsTheNextLevel()
+	{
+		Session s = Play();
+		string output = CatchTargets(s, 3) + s.Run("wait 1.5");
+		string screen = s.Run("show");
+		Assert.Contains("sound: success", output);
+		Assert.Contains("game: gameover", screen);
+		Assert.Contains("\"CREDITS WON: 3\"", screen);
+		Assert.Contains("\"TOTAL CREDITS: 3\"", screen);
+		Assert.Equal(3, screen.Split("Star(Clone)").Length - 1);
+		GameModeAndLevel saved = SaveLoad.Load();
+		Assert.Equal(3, saved.getCredits());
+		Assert.Equal(3, saved.gameModes[0].scores[0]);
+		output = s.Run("tap NextLevel") + s.Run("wait 0.6");
+		Assert.Contains("load scene 6", output);
+		s.Run("tap Start");
+		Assert.Contains("\"LEVEL: 2\"", s.Run("show"));
+	}
+
+	// Job 11: the third wrong plushy: jumblers stop, the lose screen, the level's score 0 saved.
+	[Fact]
+	public void ThreeWrongPlushiesLoseStopTheJumblersAndSaveScoreZero()
+	{
+		Session s = Play(3, 3);
+		GameModeAndLevel.current.gameModes[0].setScore(2, 3);
+		string output = "";
+		for (int i = 0; i < 20 && Tries.tries > 0; i++)
+		{
+			output += CatchAt(s, Plushy(true).transform.position.x);
+		}
+		output += s.Run("wait 1");
+		string screen = s.Run("show");
+		Assert.Contains("sound: game over", output);
+		Assert.Contains("Lose(Clone)/PlayAgain", screen);
+		Assert.DoesNotContain("Heart", screen);
+		Assert.False(Find<UFOCatcherJumbler>("Jumbler1").getIsMoving());
+		Assert.Equal(0, SaveLoad.Load().gameModes[0].scores[2]);
+		Assert.Contains("load scene 6", s.Run("tap PlayAgain") + s.Run("wait 0.6"));
+		Assert.Contains("game: ready", s.Run("show"));
+	}
+
+	// Job 12: the pause button, Escape and going to the background each pause: time stands still,
+	// sound is paused, and the next touch only closes the pause menu; the game goes on where it was.
+	[Theory]
+	[InlineData("tap PauseButton")]
+	[InlineData("key escape")]
+	[InlineData("background")]
+	public void PauseHoldsTheGameUntilTheMenuIsTouched(string pause)
+	{
+		Session s = Play();
+		s.Run("tap CatchButton");
+		s.Run(pause);
+		s.Run("foreground");
+		float y = Claw.transform.position.y;
+		s.Run("wait 1");
+		Assert.Equal(y, Claw.transform.position.y);
+		Assert.Contains("PauseMenu(Clone)", s.Run("show"));
+		Assert.Equal(UFOCatcherGameMode.UFO_GAME_STATE_PAUSE, Game.getGameState());
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(AudioListener.pause);
+		s.Run("tap LeftArrow");
+		Assert.Equal(UFOCatcherGameMode.UFO_GAME_STATE_PLAY, Game.getGameState());
+		Assert.Equal(-2f, Claw.transform.position.x);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(AudioListener.pause);
+		Assert.DoesNotContain("PauseMenu", s.Run("show"));
+		s.Run("wait 0.2");
+		Assert.True(Claw.transform.position.y < y);
+	}
+
+	// Job 13: a power-up caught and dropped in the bin: its count + 1, shown and saved.
+	[Fact]
+	public void PowerUpDroppedInTheBinCountsUpAndIsSaved()
+	{
+		Session s = Play();
+		GameObject stop = Find<PowerUpsMenu>("PowerUps").powerUpsList[0];
+		Assert.NotNull(stop.GetComponent<StopJumblerPowerUp>());
+		string output = CatchAt(s, stop.transform.position.x);
+		Assert.Contains("sound: power up", output);
+		Assert.DoesNotContain("sound: wrong", output);
+		Assert.True(stop == null);
+		Assert.Equal(1, PowerUps.getCount(PowerUps.POWERUP_STOP_JUMBLER));
+		Assert.Contains("PowerUps/StopPowerUp/Text (6.50, -8.50) \"x1\"", s.Run("show"));
+		Assert.Equal(1, SaveLoad.Load().powerUps.getCount(PowerUps.POWERUP_STOP_JUMBLER));
+		Assert.Equal(3, Tries.tries);
+	}
+
+	// Job 13: Life gives a heart back, only with a count above 0 and below 3 hearts.
+	[Fact]
+	public void LifeGivesAHeartBackOnlyWithACountAndBelowThreeHearts()
+	{
+		Session s = Play();
+		CatchAt(s, Plushy(true).transform.position.x);
+		Assert.Equal(2, Tries.tries);
+		s.Run("tap PowerUps/LifePowerUp");
+		Assert.Equal(2, Tries.tries);
+		PowerUps.increaseCount(PowerUps.POWERUP_LIFE);
+		PowerUps.increaseCount(PowerUps.POWERUP_LIFE);
+		s.Run("tap PowerUps/LifePowerUp");
+		s.Run("wait 0.5");
+		Assert.Equal(3, Tries.tries);
+		Assert.Contains("Tries/Heart3", s.Run("show"));
+		s.Run("tap PowerUps/LifePowerUp");
+		Assert.Equal(3, Tries.tries);
+		Assert.Equal(1, PowerUps.getCount(PowerUps.POWERUP_LIFE));
+		Assert.Contains("PowerUps/LifePowerUp/Text (3.50, -8.50) \"x1\"", s.Run("show"));
+	}
+
+	// Job 13: Stop holds both jumblers at their ends for 10 s, only with a count above 0.
+	[Fact]
+	public void StopHoldsTheJumblersForTenSeconds()
+	{
+		Session s = Play(3);
+		UFOCatcherJumbler jumbler = Find<UFOCatcherJumbler>("Jumbler1");
+		Assert.True(jumbler.getIsMoving());
+		s.Run("tap PowerUps/StopPowerUp");
+		Assert.True(jumbler.getIsMoving());
+		PowerUps.increaseCount(PowerUps.POWERUP_STOP_JUMBLER);
+		s.Run("tap PowerUps/StopPowerUp");
+		Assert.False(jumbler.getIsMoving());
+		Assert.Equal(0, PowerUps.getCount(PowerUps.POWERUP_STOP_JUMBLER));
+		s.Run("wait 9.5");
+		Assert.False(jumbler.getIsMoving());
+		Assert.Equal(-4.709375f, jumbler.transform.position.x, 3);
+		s.Run("wait 0.6");
+		Assert.True(jumbler.getIsMoving());
+	}
+
+	// Drops the claw over the edge of level 4's moving platform; returns the lowest its tips got
+	// and the platform's top.
+	static float[] DropOnPlatform(Session s)
+	{
+		Transform platform = EngineHost.SceneObjects().Find(o => o.GetComponent<NormalModePlatformBarrier>() != null).transform;
+		MoveOver(s, platform.position.x + 1.3f);
+		MoveOver(s, platform.position.x + 1.3f);
+		float lowest = Claw.transform.position.y;
+		s.Run("tap CatchButton");
+		for (int i = 0; i < 100 && Claw.state == UFOCatcherClaw.CLAW_STATE_CATCH; i++)
+		{
+			s.Run("wait 0.02");
+			lowest = Mathf.Min(lowest, Claw.transform.position.y);
+		}
+		s.Run("wait 3");
+		return new float[] { lowest - UFOCatcherClaw.TIPS_OFFSET_Y, platform.position.y + NormalModePlatformBarrier.PLATFORM_HEIGHT / 2f };
+	}
+
+	// Job 13: Transparent lets the claw pass through a platform for 10 s, only with a count above 0.
+	[Fact]
+	public void TransparentClawPassesThePlatform()
+	{
+		Session s = Play(4);
+		s.Run("tap PowerUps/TransparentPowerUp");
+		Assert.False(Claw.getIsTransparent());
+		float[] stopped = DropOnPlatform(s);
+		System.Console.WriteLine(stopped[0] + " " + stopped[1]);
+		Assert.True(stopped[0] > stopped[1] - 0.2f);
+		PowerUps.increaseCount(PowerUps.POWERUP_TRANSPARENT_CLAW);
+		s.Run("tap PowerUps/TransparentPowerUp");
+		Assert.True(Claw.getIsTransparent());
+		float[] passed = DropOnPlatform(s);
+		System.Console.WriteLine(passed[0] + " " + passed[1]);
+		Assert.True(passed[0] < passed[1] - 1f);
+		s.Run("wait 10");
+		Assert.False(Claw.getIsTransparent());
+	}
+}
