@@ -319,7 +319,8 @@ public static class ModeScenes
 		return global::Build.Prefab(root);
 	}
 
-	// A carousel (made at y 1.1): it moves left and right; its horse (layer 18) rides up and down.
+	// A carousel (made at y 1.1): it moves left and right; its horse (layer 18) rides up and down
+	// and carries the plushy that lands on its saddle.
 	static GameObject Carousel()
 	{
 		GameObject root = new GameObject("Carousel");
@@ -330,7 +331,8 @@ public static class ModeScenes
 		GameObject horse = global::Build.Obj("Horse", 0f, -1.5f, root);
 		horse.layer = LAYER_RIDE;
 		global::Build.Sprite(horse, "horse 0", 1);
-		global::Build.Box(horse, 1.6f, 0.5f);
+		// its saddle, where CarnivalModeCarouselHorse's platform area is
+		global::Build.Box(horse, 1.2f, 0.2f).offset = new Vector2(-0.52f, 0.17f);
 		script.horse = horse.AddComponent<CarnivalModeCarouselHorse>();
 		script.horse.carousel = script;
 		script.horse.horseSprites = global::Build.Sprites("horse ", 4);
@@ -338,18 +340,19 @@ public static class ModeScenes
 	}
 
 	// A hint (not yet a prefab): its picture, a box that takes a touch when touchable, and the
-	// "don't show again" box "DontShow" whose renderer is the tick (hidden until ticked).
+	// "don't show again" box "DontShow" whose renderer is the tick (hidden until ticked). The boxes
+	// are triggers: touches find them, falling balloons and plushies pass.
 	static GameObject Hint(string name, string sprite, bool touchable)
 	{
 		GameObject hint = global::Build.Obj(name, HINT_X, HINT_Y);
 		global::Build.Sprite(hint, sprite, 30);
 		if (touchable)
 		{
-			global::Build.Box(hint, 8f, 4.5f);
+			global::Build.Box(hint, 8f, 4.5f, true);
 		}
 		GameObject dontShow = global::Build.Obj("DontShow", HINT_X, HINT_Y - 1.6f, hint);
 		global::Build.Sprite(dontShow, "dont show again tick", 31);
-		global::Build.Box(dontShow, 3f, 0.8f);
+		global::Build.Box(dontShow, 3f, 0.8f, true);
 		return hint;
 	}
 }

@@ -43,6 +43,7 @@ namespace UnityEngine
 		/// <summary>A force applied over the next fixed step (dv = F * fixedDeltaTime / mass), or an impulse.</summary>
 		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
 		{
+			if (isKinematic) return; // as in Unity, forces do not act on a kinematic body
 			float m = mass > 0f ? mass : 1f;
 			if (mode == ForceMode2D.Impulse) velocity += force / m;
 			else velocity += force * (Time.fixedDeltaTime / m);

@@ -253,22 +253,31 @@ public class GameSceneTests
 		Assert.True(jumbler.getIsMoving());
 	}
 
-	// Drops the claw over the edge of level 4's moving platform; returns the lowest its tips got
-	// and the platform's top.
+	// Drops the claw at x 4 as level 4's moving platform comes under it (its edge, not the plushy
+	// that rides in its middle); returns the lowest the claw's tips got and the platform's top.
 	static float[] DropOnPlatform(Session s)
 	{
-		Transform platform = EngineHost.SceneObjects().Find(o => o.GetComponent<NormalModePlatformBarrier>() != null).transform;
-		MoveOver(s, platform.position.x + 1.3f);
-		MoveOver(s, platform.position.x + 1.3f);
+		UFOCatcherMovingPlatformBarrier platform = EngineHost.SceneObjects()
+			.Find(o => o.GetComponent<NormalModePlatformBarrier>() != null).GetComponent<NormalModePlatformBarrier>();
+		MoveOver(s, 4f);
+		for (int i = 0; i < 1000; i++)
+		{
+			float dir = platform.getState() == UFOCatcherMovingPlatformBarrier.PLATFORM_STATE_MOVE_RIGHT ? 1f : -1f;
+			if (Mathf.Abs(platform.transform.position.x + dir * NormalModePlatformBarrier.TOP_SPEED * 0.5f - 2.7f) < 0.1f)
+			{
+				break;
+			}
+			s.Run("wait 0.02");
+		}
 		float lowest = Claw.transform.position.y;
 		s.Run("tap CatchButton");
-		for (int i = 0; i < 100 && Claw.state == UFOCatcherClaw.CLAW_STATE_CATCH; i++)
+		for (int i = 0; i < 200 && Claw.state == UFOCatcherClaw.CLAW_STATE_CATCH; i++)
 		{
 			s.Run("wait 0.02");
 			lowest = Mathf.Min(lowest, Claw.transform.position.y);
 		}
 		s.Run("wait 3");
-		return new float[] { lowest - UFOCatcherClaw.TIPS_OFFSET_Y, platform.position.y + NormalModePlatformBarrier.PLATFORM_HEIGHT / 2f };
+		return new float[] { lowest - UFOCatcherClaw.TIPS_OFFSET_Y, platform.transform.position.y + NormalModePlatformBarrier.PLATFORM_HEIGHT / 2f };
 	}
 
 	// Job 13: Transparent lets the claw pass through a platform for 10 s, only with a count above 0.
@@ -279,15 +288,149 @@ public class GameSceneTests
 		s.Run("tap PowerUps/TransparentPowerUp");
 		Assert.False(Claw.getIsTransparent());
 		float[] stopped = DropOnPlatform(s);
-		System.Console.WriteLine(stopped[0] + " " + stopped[1]);
 		Assert.True(stopped[0] > stopped[1] - 0.2f);
 		PowerUps.increaseCount(PowerUps.POWERUP_TRANSPARENT_CLAW);
 		s.Run("tap PowerUps/TransparentPowerUp");
 		Assert.True(Claw.getIsTransparent());
 		float[] passed = DropOnPlatform(s);
-		System.Console.WriteLine(passed[0] + " " + passed[1]);
 		Assert.True(passed[0] < passed[1] - 1f);
 		s.Run("wait 10");
 		Assert.False(Claw.getIsTransparent());
+	}
+
+	// Job 14: a credit coin dropped in the bin is one credit caught, added at the win.
+	[Fact]
+	public void CoinDroppedInTheBinAddsACreditAtTheWin()
+	{
+		Session s = Play();
+		UFOCatcherCreditCoinGenerator coins = Find<UFOCatcherCreditCoinGenerator>("CreditCoinGenerator");
+		string output = CatchAt(s, coins.coins[0].transform.position.x);
+		Assert.Contains("sound: power up", output);
+		Assert.Equal(1, coins.getCreditsCaught());
+		Assert.Single(coins.coins);
+		Assert.Equal(3, Tries.tries);
+		Assert.Equal(3, Count.plushiesToCatch);
+		CatchTargets(s, 3);
+		string screen = s.Run("wait 1.5") + s.Run("show");
+		Assert.Contains("\"CREDITS WON: 3+1\"", screen);
+		Assert.Contains("\"TOTAL CREDITS: 4\"", screen);
+		Assert.Equal(4, SaveLoad.Load().getCredits());
+	}
+
+	// Job 17: on the 5th win the rate-game prompt; Yes opens the store page and never asks again,
+	// Later starts the count again, Never never asks again.
+	[Theory]
+	[InlineData("Yes", "disabled", 5)]
+	[InlineData("Later", "", 0)]
+	[InlineData("Never", "disabled", 5)]
+	public void RateGamePromptOnTheFifthWin(string button, string show, int games)
+	{
+		Session s = Play(1, 3, RateGamePref.NUM_OF_GAMES_KEY);
+		CatchTargets(s, 3);
+		string screen = s.Run("wait 2.8") + s.Run("show");
+		Assert.Contains("RateGame(Clone)/Text (0.00, 1.80) \"" + TextManager.GetText("Rate Game 1") + "\"", screen);
+		Assert.Contains("RateGame(Clone)/Later/Text (0.00, 0.30) \"LATER\"", screen);
+		string output = s.Run("tap RateGame(Clone)/" + button) + s.Run("wait 0.2");
+		Assert.Equal(button == "Yes", output.Contains("open url: market://details?id=com.soldaren.superclawmachine"));
+		Assert.DoesNotContain("RateGame", s.Run("show"));
+		Assert.DoesNotContain("load scene", output);
+		Assert.Equal(show, PlayerPrefs.GetString(RateGamePref.SHOW_RATE_GAME_KEY));
+		Assert.Equal(games, PlayerPrefs.GetInt(RateGamePref.NUM_OF_GAMES_KEY));
+	}
+
+	// ---- the rules the jobs rest on ----
+
+	// Wins at once with that many hearts left (the last plushy of the level caught); returns the screen.
+	static string WinNow(Session s, int hearts)
+	{
+		for (int i = hearts; i < 3; i++)
+		{
+			Tries.decrease();
+		}
+		Count.plushiesToCatch = 1;
+		Count.decrease();
+		return s.Run("wait 1.5") + s.Run("show");
+	}
+
+	[Theory]
+	[InlineData(1, 3, "3")]
+	[InlineData(1, 1, "1")]
+	[InlineData(10, 2, "11")]
+	[InlineData(11, 3, "15")]
+	[InlineData(11, 1, "13")]
+	public void CreditsWonAreTwoPlusLevelLessLostHearts_FifteenOnLevelEleven(int level, int hearts, string won)
+	{
+		string screen = WinNow(Play(level), hearts);
+		Assert.Contains("\"CREDITS WON: " + won + "\"", screen);
+		Assert.Equal(hearts, screen.Split("Star(Clone)").Length - 1);
+		Assert.Equal(hearts, SaveLoad.Load().gameModes[0].scores[level - 1]);
+		Assert.Equal(level != 11, screen.Contains("NextLevel"));
+	}
+
+	[Fact]
+	public void CompleteSetAndPerfectScorePayFiftyOnlyAtTheFirstWin()
+	{
+		Session s = Play();
+		GameMode normal = GameModeAndLevel.current.gameModes[0];
+		for (int t = 0; t < 20; t++)
+		{
+			normal.setCaughtPlushy(t);
+		}
+		for (int l = 1; l < 11; l++)
+		{
+			normal.setScore(l, 3);
+		}
+		string screen = WinNow(s, 3);
+		Assert.Contains("\"CREDITS WON: 3+50+50\"", screen);
+		Assert.Contains("Win(Clone)/CompleteSetBadge", screen);
+		Assert.Contains("Win(Clone)/PerfectScoreBadge", screen);
+		Assert.Contains("BonusPlushy(Clone)", screen);
+		Assert.Equal(103, SaveLoad.Load().getCredits());
+		s.Run("tap PlayAgain");
+		s.Run("wait 0.6");
+		s.Run("tap Start");
+		screen = WinNow(s, 3);
+		Assert.Contains("\"CREDITS WON: 3\"", screen);
+		Assert.DoesNotContain("Badge", screen);
+		Assert.Equal(106, GameModeAndLevel.current.getCredits());
+	}
+
+	// The claw takes a plushy whose catch point is within 0.35 of its x; else it reaches the floor and goes back up empty.
+	[Theory]
+	[InlineData(0.3f, true)]
+	[InlineData(-0.3f, true)]
+	[InlineData(0.45f, false)]
+	public void ClawCatchesOnlyWithinItsCatchArea(float dx, bool caught)
+	{
+		Session s = Play();
+		GameObject target = Plushy();
+		target.transform.position = new Vector3(Claw.transform.position.x + dx, target.transform.position.y, 0f);
+		s.Run("tap CatchButton");
+		s.Run("wait 1.6");
+		Assert.Equal(caught ? UFOCatcherClaw.CLAW_STATE_CAUGHT : UFOCatcherClaw.CLAW_STATE_RETURN, Claw.state);
+		Assert.Equal(caught, target.GetComponent<UFOCatcherPlushy>().state == UFOCatcherPlushy.STATE_CAUGHT);
+	}
+
+	[Fact]
+	public void PauseBeforeStartResumesReadyAndStartStillWorks()
+	{
+		Session s = TestHost.Open("game 1 1 --seed 3");
+		s.Run("tap PauseButton");
+		s.Run("tap Start");
+		Assert.Equal(UFOCatcherGameMode.UFO_GAME_STATE_READY, Game.getGameState());
+		s.Run("tap Start");
+		Assert.Equal(UFOCatcherGameMode.UFO_GAME_STATE_PLAY, Game.getGameState());
+	}
+
+	[Fact]
+	public void NoPauseFromTheButtonOrTheBackgroundOnceTheGameIsOver()
+	{
+		Session s = Play();
+		WinNow(s, 3);
+		s.Run("tap PauseButton");
+		s.Run("background");
+		Assert.Equal(UFOCatcherGameMode.UFO_GAME_STATE_GAMEOVER, Game.getGameState());
+		Assert.DoesNotContain("PauseMenu", s.Run("show"));
+		Assert.Equal(1f, Time.timeScale);
 	}
 }
