@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 // The game scene's mode part for modes 2..6 (GameScene builds the rest): the mode's generator on
 // "PlushyGenerator" with its plushy prefabs (index = type), its static and moving barrier prefabs,
