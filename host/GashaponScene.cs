@@ -1,14 +1,11 @@
 using UnityEngine;
-using Make = Build; // (Build alone names this class's Build method here)
 
 // Build index 4, the gashapon: 25 credits a capsule, 50 prizes, a bonus capsule for the full set.
 public static class GashaponScene
 {
 	public static void Build()
 	{
-		GameObject gashapon = Make.Obj("Gashapon", 0f, 0.5f);
-		Make.Sprite(gashapon, "gashapon");
-		Make.Box(gashapon, 3f, 4f);
+		GameObject gashapon = Make.Button("Gashapon", "gashapon", 0f, 0.5f, 3f, 4f);
 		Make.Sound(gashapon, "coin");
 		Make.Sound(gashapon, "knob");
 		Make.Sound(gashapon, "reward");
@@ -18,20 +15,13 @@ public static class GashaponScene
 		Make.Sprite(coin, "coin", 1);
 		coin.AddComponent<GashaponCoin>();
 
-		GameObject toGameModes = Make.Obj("ToGameModesButton", -6f, -4f);
-		Make.Sprite(toGameModes, "to_game_modes_button");
-		Make.Box(toGameModes, 2f, 1f);
+		GameObject toGameModes = Make.Button("ToGameModesButton", "to_game_modes_button", -6f, -4f, 2f, 1f);
 		Make.Sound(toGameModes, "button");
 		toGameModes.AddComponent<GashaponToGameModesButton>();
 
-		GameObject prizeCollection = Make.Obj("PrizeCollection", 6f, -4f);
-		Make.Sprite(prizeCollection, "prize_collection_button");
-		Make.Box(prizeCollection, 2f, 1f);
-		prizeCollection.AddComponent<GashaponPrizeCollectionButton>();
+		Make.Button("PrizeCollection", "prize_collection_button", 6f, -4f, 2f, 1f).AddComponent<GashaponPrizeCollectionButton>();
 
-		GameObject hints = Make.Obj("Hints", 0f, 4f);
-		Make.Text(hints, "");
-		hints.AddComponent<GashaponHints>();
+		Make.Text(Make.Obj("Hints", 0f, 4f)).gameObject.AddComponent<GashaponHints>();
 
 		GameObject openGacha = Make.Obj("OpenGacha", 0f, -1f);
 		Make.Sprite(openGacha, "open_gacha0", 2);
@@ -50,10 +40,8 @@ public static class GashaponScene
 		gashaponPrize.prizes = Make.Sprites("prize", 50);
 		gashaponPrize.bonusGacha = Make.Prefab(bonus);
 
-		GameObject playAgain = Make.Obj("PlayAgain", 0f, -4f);
-		Make.Sprite(playAgain, "play_again_button");
-		Make.Box(playAgain, 2f, 1f);
-		Make.Text(Make.Obj("Text", 0f, -4f, Make.Obj("Canvas", 0f, -4f, playAgain)), "");
+		GameObject playAgain = Make.Button("PlayAgain", "play_again_button", 0f, -4f, 2f, 1f);
+		Make.CanvasText(playAgain);
 		playAgain.AddComponent<GashaponPlayAgainButton>();
 
 		Make.Obj("TouchLogic2D", 0f, 0f).AddComponent<TouchLogic2D>();

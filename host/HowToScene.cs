@@ -1,5 +1,4 @@
 using UnityEngine;
-using Make = Build; // (Build alone names this class's Build method here)
 
 // Build index 2, the how-to: 11 pages of text over a picture of the machine, with highlights.
 public static class HowToScene
@@ -24,16 +23,10 @@ public static class HowToScene
 		Make.Sprite(Make.Obj("Highlight", 0f, -3.5f, catchButton), "highlight", 1);
 		catchButton.AddComponent<HowToCatchButton>();
 
-		GameObject canvas = Make.Obj("Canvas", 5f, 1f);
-		GameObject text = Make.Obj("Text", 5f, 1f, canvas);
-		Make.Text(text, "");
-		text.AddComponent<HowToText>();
+		Make.Text(Make.Obj("Text", 5f, 1f, Make.Obj("Canvas", 5f, 1f))).gameObject.AddComponent<HowToText>();
 
 		GameObject lives = Make.Obj("Lives", -1f, 3.5f);
-		for (int i = 1; i <= 3; i++)
-		{
-			Make.Sprite(Make.Obj("Heart" + i, -2f + 0.7f * i, 3.5f, lives), "heart");
-		}
+		Make.Sprite(Make.Obj("Heart3", 0.1f, 3.5f, lives), "heart");
 		Make.Sprite(Make.Obj("Highlight", -0.6f, 3.5f, lives), "highlight", 1);
 		lives.AddComponent<HowToLives>();
 
@@ -46,19 +39,10 @@ public static class HowToScene
 
 		Make.Sprite(Make.Obj("PlushiesCountHighlight", 2.5f, 3.5f), "highlight", 1);
 
-		GameObject back = Make.Obj("BackButton", 3f, -4f);
-		Make.Sprite(back, "back_button");
-		Make.Box(back, 1.5f, 1f);
-		back.AddComponent<HowToBackButton>();
+		Make.Button("BackButton", "back_button", 3f, -4f, 1.5f, 1f).AddComponent<HowToBackButton>();
+		Make.Button("NextButton", "next_button", 7f, -4f, 1.5f, 1f).AddComponent<HowToNextButton>();
 
-		GameObject next = Make.Obj("NextButton", 7f, -4f);
-		Make.Sprite(next, "next_button");
-		Make.Box(next, 1.5f, 1f);
-		next.AddComponent<HowToNextButton>();
-
-		GameObject menu = Make.Obj("StartMenuButton", 7.5f, 4.2f);
-		Make.Sprite(menu, "menu_button");
-		Make.Box(menu, 1f, 1f);
+		GameObject menu = Make.Button("StartMenuButton", "menu_button", 7.5f, 4.2f, 1f, 1f);
 		Make.Sound(menu, "button");
 		menu.AddComponent<HowToStartMenuButton>();
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Make = Build; // (Build alone names this class's Build method here)
 
 // Build index 1, the title screen: the demo claw, the girl, five plushies, the sound and rate buttons.
 public static class StartScene
@@ -8,7 +7,7 @@ public static class StartScene
 	{
 		// The claw starts over the chute (left) and roams x -9.67..3.3 (StartClaw: +3.73, +16.7).
 		GameObject claw = Make.Obj("Claw", -13.4f, 3f);
-		claw.layer = Scenes.CLAW_LAYER;
+		claw.layer = Scenes.LAYER_CLAW;
 		Make.Sprite(claw, "claw1", 2);
 		Make.Body(claw, true, 0f);
 		Make.Box(claw, 1f, 1f);
@@ -28,7 +27,7 @@ public static class StartScene
 		for (int i = 0; i < plushies.Length; i++)
 		{
 			plushies[i] = Make.Obj("Plushy" + i, 0f, 0f);
-			plushies[i].layer = Scenes.PLUSHY_LAYER;
+			plushies[i].layer = Scenes.LAYER_PLUSHY;
 			plushies[i].tag = "Plushy";
 			Make.Sprite(plushies[i], "plushy" + i, 1);
 			Make.Box(plushies[i], 1f, 1.2f);
@@ -45,17 +44,12 @@ public static class StartScene
 		Make.Box(Make.Obj("DividerBarrier", -11.2f, -2.5f), 0.4f, 3f);
 		Make.Box(Make.Obj("BottomBarrier2", -13.3f, -4.7f), 2.6f, 1f);
 
-		GameObject sound = Make.Obj("SoundButton", 5f, 4.3f);
-		Make.Sprite(sound, "sound_on", 3);
-		Make.Box(sound, 1f, 1f);
+		GameObject sound = Make.Button("SoundButton", "sound_on", 5f, 4.3f, 1f, 1f);
 		Make.Sound(sound, "button");
 		SoundButtonTouchArea soundButton = sound.AddComponent<SoundButtonTouchArea>();
 		soundButton.soundButton = new Sprite[] { new Sprite("sound_on"), new Sprite("sound_off") };
 
-		GameObject rate = Make.Obj("RateAppButton", 6.5f, 4.3f);
-		Make.Sprite(rate, "rate_button", 3);
-		Make.Box(rate, 1f, 1f);
-		rate.AddComponent<RateAppButtonTouchArea>();
+		Make.Button("RateAppButton", "rate_button", 6.5f, 4.3f, 1f, 1f).AddComponent<RateAppButtonTouchArea>();
 
 		Make.Obj("StartMenu", 0f, 0f).AddComponent<StartMenu>();
 		Make.Obj("TouchLogic2D", 0f, 0f).AddComponent<TouchLogic2D>();

@@ -17,26 +17,12 @@ namespace UnityEngine
 		public override string name
 		{
 			get { return owner == null ? base.name : owner.name; }
-			set { if (owner == null) base.name = value; else owner.name = value; }
 		}
-
-		public string tag
-		{
-			get { return owner.tag; }
-			set { owner.tag = value; }
-		}
-
-		public bool CompareTag(string tag) { return owner.CompareTag(tag); }
 
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return owner.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
-
-		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
 
 		/// <summary>Takes the saved settings of the same kind of component (Instantiate); remap turns a
 		/// reference into the copied hierarchy into the copy's.</summary>
@@ -81,16 +67,6 @@ namespace UnityEngine
 		public void StopAllCoroutines()
 		{
 			World.StopCoroutines(this);
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null) routine.done = true;
-		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
 		}
 
 		internal override void CopyFrom(Component original, Func<object, object> remap)

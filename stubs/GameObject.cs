@@ -14,8 +14,6 @@ namespace UnityEngine
 		private string objectTag = "Untagged";
 		private readonly Transform ownTransform;
 
-		public GameObject() : this("New Game Object") { }
-
 		/// <summary>A new object in the scene, active, at the origin.</summary>
 		public GameObject(string name) : this(name, true) { }
 
@@ -28,7 +26,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return ownTransform; } }
-		public GameObject gameObject { get { return this; } }
 
 		public string tag
 		{
@@ -53,8 +50,6 @@ namespace UnityEngine
 				return true;
 			}
 		}
-
-		public void SetActive(bool value) { active = value; }
 
 		internal void SetActiveQuietly(bool value) { active = value; }
 
@@ -141,11 +136,6 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			SendMessage(methodName, null, true);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			SendMessage(methodName, value, true);
 		}
 
 		private void SendMessage(string methodName, object value, bool hasValue)

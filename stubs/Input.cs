@@ -6,8 +6,6 @@ namespace UnityEngine
 	{
 		public static int touchCount { get { return World.touches.Length; } }
 
-		public static Touch[] touches { get { return (Touch[])World.touches.Clone(); } }
-
 		public static Touch GetTouch(int index)
 		{
 			if (index < 0 || index >= World.touches.Length)
@@ -17,12 +15,6 @@ namespace UnityEngine
 
 		/// <summary>True during the frame the host pressed the key in.</summary>
 		public static bool GetKeyDown(KeyCode key) { return World.keysDown.Contains(key); }
-
-		public static bool GetKey(KeyCode key) { return World.keysDown.Contains(key); }
-
-		public static bool GetKeyUp(KeyCode key) { return false; }
-
-		public static bool multiTouchEnabled { get; set; }
 	}
 
 	/// <summary>The scene camera. Touches already come in world units, so its conversions are the identity.</summary>
@@ -39,9 +31,6 @@ namespace UnityEngine
 			}
 		}
 
-		public float orthographicSize = 5f;
-
 		public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-		public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
 	}
 }

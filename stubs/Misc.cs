@@ -1,5 +1,5 @@
 // A stand-in for the Unity engine (not the real thing): renderers, sprites, the animator, audio,
-// PlayerPrefs, Application and Debug. Nothing is drawn or heard: each keeps state that can be read
+// PlayerPrefs and Application. Nothing is drawn or heard: each keeps state that can be read
 // back, and sounds, URLs and scene loads are reported through EngineHost.Log.
 using System;
 using System.Collections.Generic;
@@ -16,8 +16,6 @@ namespace UnityEngine
 		public int sortingOrder;
 		public string sortingLayerName = "Default";
 
-		public bool isVisible { get { return enabled && gameObject != null && gameObject.activeInHierarchy; } }
-
 		internal override void CopyFrom(Component original, Func<object, object> remap)
 		{
 			Renderer o = (Renderer)original;
@@ -30,18 +28,12 @@ namespace UnityEngine
 	public sealed class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
-		public bool flipX;
-		public bool flipY;
 
 		internal override void CopyFrom(Component original, Func<object, object> remap)
 		{
 			base.CopyFrom(original, remap);
 			SpriteRenderer o = (SpriteRenderer)original;
 			sprite = o.sprite;
-			color = o.color;
-			flipX = o.flipX;
-			flipY = o.flipY;
 		}
 	}
 
@@ -83,8 +75,6 @@ namespace UnityEngine
 				if (e.trigger == name) World.StartCoroutine(this, FireLater(e));
 		}
 
-		public void ResetTrigger(string name) { }
-
 		private System.Collections.IEnumerator FireLater(AnimationEvent e)
 		{
 			yield return new WaitForSeconds(e.seconds);
@@ -110,34 +100,18 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public bool loop;
 		public bool mute;
-		public bool playOnAwake = true;
-		private bool playing;
-
-		/// <summary>True from Play until Stop (there is no clip length here).</summary>
-		public bool isPlaying { get { return playing; } }
 
 		/// <summary>Reports "sound: CLIP" when it would be heard: volume above 0, not muted, the listener
 		/// not paused, the source enabled on an active object.</summary>
 		public void Play()
 		{
 			if (!isActiveAndEnabled) return;
-			playing = true;
 			if (clip != null && volume > 0f && !mute && !AudioListener.pause)
 				EngineHost.Log("sound: " + clip.name);
 		}
 
-		public void PlayOneShot(AudioClip oneShot, float volumeScale = 1f)
-		{
-			if (!isActiveAndEnabled) return;
-			if (oneShot != null && volume * volumeScale > 0f && !mute && !AudioListener.pause)
-				EngineHost.Log("sound: " + oneShot.name);
-		}
-
-		public void Stop() { playing = false; }
-
-		public void Pause() { playing = false; }
+		public void Stop() { }
 
 		internal override void CopyFrom(Component original, Func<object, object> remap)
 		{
@@ -145,16 +119,13 @@ namespace UnityEngine
 			AudioSource o = (AudioSource)original;
 			clip = o.clip;
 			volume = o.volume;
-			loop = o.loop;
 			mute = o.mute;
-			playOnAwake = o.playOnAwake;
 		}
 	}
 
 	public static class AudioListener
 	{
 		public static bool pause;
-		public static float volume = 1f;
 	}
 
 	// ---- saved preferences ----
@@ -239,18 +210,11 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 
-		public static void DeleteKey(string key)
-		{
-			if (Values.Remove(key)) Write();
-		}
-
 		public static void DeleteAll()
 		{
 			Values.Clear();
 			Write();
 		}
-
-		public static void Save() { Write(); }
 
 		public static string GetString(string key) { return GetString(key, ""); }
 
@@ -275,20 +239,6 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value)
-		{
-			Values[key] = value;
-			Write();
-		}
-
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-		public static float GetFloat(string key, float defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-		}
-
-		public static void SetFloat(string key, float value)
 		{
 			Values[key] = value;
 			Write();
@@ -328,19 +278,5 @@ namespace UnityEngine
 		{
 			EngineHost.Log("open url: " + url);
 		}
-
-		public static void Quit()
-		{
-			EngineHost.Log("quit");
-		}
-
-		public static bool isMobilePlatform { get { return false; } }
-	}
-
-	public static class Debug
-	{
-		public static void Log(object message) { Console.Error.WriteLine(message); }
-		public static void LogWarning(object message) { Console.Error.WriteLine("warning: " + message); }
-		public static void LogError(object message) { Console.Error.WriteLine("error: " + message); }
 	}
 }

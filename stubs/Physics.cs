@@ -30,16 +30,6 @@ namespace UnityEngine
 			set { transform.rotation = Quaternion.FromZ(value); }
 		}
 
-		public bool freezeRotation
-		{
-			get { return (constraints & RigidbodyConstraints2D.FreezeRotation) != 0; }
-			set
-			{
-				if (value) constraints |= RigidbodyConstraints2D.FreezeRotation;
-				else constraints &= ~RigidbodyConstraints2D.FreezeRotation;
-			}
-		}
-
 		/// <summary>A force applied over the next fixed step (dv = F * fixedDeltaTime / mass), or an impulse.</summary>
 		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
 		{
@@ -77,9 +67,7 @@ namespace UnityEngine
 			boxExtents = size * 0.5f;
 		}
 
-		public Vector3 center { get { return boxCenter; } set { boxCenter = value; } }
-		public Vector3 size { get { return boxExtents * 2f; } set { boxExtents = value * 0.5f; } }
-		public Vector3 extents { get { return boxExtents; } set { boxExtents = value; } }
+		public Vector3 center { get { return boxCenter; } }
 		public Vector3 min { get { return boxCenter - boxExtents; } }
 		public Vector3 max { get { return boxCenter + boxExtents; } }
 
@@ -87,13 +75,6 @@ namespace UnityEngine
 		{
 			return point.x >= min.x && point.x <= max.x && point.y >= min.y && point.y <= max.y;
 		}
-
-		public bool Intersects(Bounds other)
-		{
-			return min.x <= other.max.x && max.x >= other.min.x && min.y <= other.max.y && max.y >= other.min.y;
-		}
-
-		public override string ToString() { return "Center: " + boxCenter + ", Extents: " + boxExtents; }
 	}
 
 	public class Collider2D : Behaviour
@@ -140,11 +121,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool OverlapPoint(Vector2 point)
-		{
-			return bounds.Contains(point);
-		}
-
 		/// <summary>Counts for physics: enabled, on an active scene object.</summary>
 		internal bool Live
 		{
@@ -173,63 +149,23 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A circle, treated as the box around it.</summary>
-	public class CircleCollider2D : Collider2D
-	{
-		public float radius = 0.5f;
-
-		internal override Vector2 LocalSize { get { return new Vector2(radius * 2f, radius * 2f); } }
-
-		internal override void CopyFrom(Component original, Func<object, object> remap)
-		{
-			base.CopyFrom(original, remap);
-			radius = ((CircleCollider2D)original).radius;
-		}
-	}
-
 	/// <summary>What a collision message receives: the OTHER side of the contact.</summary>
 	public class Collision2D
 	{
 		internal Collider2D otherSide;
-		internal Collider2D ownSide;
 
-		public Collider2D collider { get { return otherSide; } }
-		public Collider2D otherCollider { get { return ownSide; } }
-		public Rigidbody2D rigidbody { get { return otherSide.attachedRigidbody; } }
-		public Rigidbody2D otherRigidbody { get { return ownSide.attachedRigidbody; } }
 		public GameObject gameObject { get { return otherSide.gameObject; } }
 		public Transform transform { get { return otherSide.transform; } }
-		public bool enabled { get { return true; } }
-
-		public Vector2 relativeVelocity
-		{
-			get
-			{
-				Rigidbody2D a = otherSide.attachedRigidbody, b = ownSide.attachedRigidbody;
-				Vector2 va = a == null ? Vector2.zero : a.velocity;
-				Vector2 vb = b == null ? Vector2.zero : b.velocity;
-				return va - vb;
-			}
-		}
 	}
 
 	public struct RaycastHit2D
 	{
 		public Collider2D collider { get; internal set; }
-		public Vector2 point { get; internal set; }
 		public Vector2 centroid { get; internal set; }
-		public Vector2 normal { get; internal set; }
-		public float distance { get; internal set; }
-		public float fraction { get; internal set; }
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public Rigidbody2D rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
-
-		public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
 	}
 
 	public static class Physics2D
 	{
-		public const int DefaultRaycastLayers = -5;   // every layer but 2, "Ignore Raycast"
 		public const int AllLayers = -1;
 		public static Vector2 gravity = new Vector2(0f, -9.81f);
 
@@ -244,20 +180,10 @@ namespace UnityEngine
 			else pairsIgnored.Remove(key);
 		}
 
-		public static bool GetIgnoreCollision(Collider2D collider1, Collider2D collider2)
-		{
-			return pairsIgnored.Contains(PairKey(collider1, collider2));
-		}
-
 		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
 		{
 			layerIgnored[layer1, layer2] = ignore;
 			layerIgnored[layer2, layer1] = ignore;
-		}
-
-		public static bool GetIgnoreLayerCollision(int layer1, int layer2)
-		{
-			return layerIgnored[layer1, layer2];
 		}
 
 		internal static long PairKey(Collider2D a, Collider2D b)
@@ -274,11 +200,6 @@ namespace UnityEngine
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
 		{
 			return Raycast(origin, direction, Mathf.Infinity, AllLayers);
-		}
-
-		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance)
-		{
-			return Raycast(origin, direction, distance, AllLayers);
 		}
 
 		/// <summary>With a zero direction: the live collider containing the point (the newest one where
@@ -300,7 +221,7 @@ namespace UnityEngine
 				{
 					if (bestDistance > 0f)
 					{
-						best = Hit(c, origin, 0f, b);
+						best = Hit(c, origin);
 						bestDistance = 0f;
 					}
 					if (still) break;
@@ -310,20 +231,18 @@ namespace UnityEngine
 				float enter;
 				if (RayEntersBox(origin, dir, b, out enter) && enter <= distance && enter < bestDistance)
 				{
-					best = Hit(c, origin + dir * enter, enter, b);
+					best = Hit(c, origin + dir * enter);
 					bestDistance = enter;
 				}
 			}
 			return best;
 		}
 
-		private static RaycastHit2D Hit(Collider2D c, Vector2 point, float distance, Bounds b)
+		private static RaycastHit2D Hit(Collider2D c, Vector2 point)
 		{
 			RaycastHit2D hit = new RaycastHit2D();
 			hit.collider = c;
-			hit.point = point;
 			hit.centroid = point;
-			hit.distance = distance;
 			return hit;
 		}
 
@@ -346,11 +265,6 @@ namespace UnityEngine
 			}
 			enter = tMin;
 			return true;
-		}
-
-		public static Collider2D OverlapPoint(Vector2 point)
-		{
-			return Raycast(point, Vector2.zero).collider;
 		}
 	}
 
@@ -541,7 +455,7 @@ namespace UnityEngine
 			if (go == null || go.destroyed || self.destroyed || !go.inScene) return;
 			object arg;
 			if (trigger) arg = other;
-			else arg = new Collision2D { ownSide = self, otherSide = other };
+			else arg = new Collision2D { otherSide = other };
 			World.SendToScripts(go, message, arg);
 			Rigidbody2D body = self.attachedRigidbody;
 			if (body != null && !ReferenceEquals(body.gameObject, go) && !body.gameObject.destroyed)

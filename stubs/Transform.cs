@@ -1,12 +1,11 @@
 // A stand-in for the Unity engine (not the real thing): Transform in 2D — a local position, a z angle and
 // a scale under a parent, so that children move, turn and flip with their parent.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -19,28 +18,10 @@ namespace UnityEngine
 
 		// ---- local values ----
 
-		public Vector3 localPosition
-		{
-			get { return localPos; }
-			set { localPos = value; }
-		}
-
 		public Vector3 localScale
 		{
 			get { return localScl; }
 			set { localScl = value; }
-		}
-
-		public Quaternion localRotation
-		{
-			get { return Quaternion.FromZ(localAngle); }
-			set { localAngle = value.zAngle; }
-		}
-
-		public Vector3 localEulerAngles
-		{
-			get { return localRotation.eulerAngles; }
-			set { localAngle = value.z; }
 		}
 
 		// ---- world values ----
@@ -72,7 +53,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles
 		{
 			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.FromZ(value.z); }
 		}
 
 		/// <summary>The scale in the world, as the product of the local scales up the hierarchy.</summary>
@@ -85,9 +65,6 @@ namespace UnityEngine
 				return new Vector3(p.x * localScl.x, p.y * localScl.y, p.z * localScl.z);
 			}
 		}
-
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		/// <summary>The world placement in one pass: the 2x2 matrix taking local x/y to world x/y
 		/// (parent's * rotation * scale), the world position, and the world z scale.</summary>
@@ -122,21 +99,6 @@ namespace UnityEngine
 			zScale = pz * localScl.z;
 		}
 
-		internal void WorldLinear(out float a, out float b, out float c, out float d)
-		{
-			Vector3 pos;
-			float z;
-			Placement(out a, out b, out c, out d, out pos, out z);
-		}
-
-		public Vector3 TransformPoint(Vector3 local)
-		{
-			float a, b, c, d, z;
-			Vector3 p;
-			Placement(out a, out b, out c, out d, out p, out z);
-			return new Vector3(p.x + a * local.x + b * local.y, p.y + c * local.x + d * local.y, p.z + z * local.z);
-		}
-
 		public Vector3 InverseTransformPoint(Vector3 world)
 		{
 			float a, b, c, d, sz;
@@ -157,33 +119,11 @@ namespace UnityEngine
 			localAngle += zAngle;
 		}
 
-		public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
-		{
-			localAngle += eulers.z;
-		}
-
-		public void Translate(float x, float y, float z, Space relativeTo = Space.Self)
-		{
-			Translate(new Vector3(x, y, z), relativeTo);
-		}
-
-		public void Translate(Vector3 translation, Space relativeTo = Space.Self)
-		{
-			if (relativeTo == Space.World) position = position + translation;
-			else position = position + rotation * translation;
-		}
-
 		// ---- hierarchy ----
 
 		public Transform parent
 		{
 			get { return parentTransform; }
-			set { SetParent(value, true); }
-		}
-
-		public Transform root
-		{
-			get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; }
 		}
 
 		public void SetParent(Transform newParent)
@@ -229,17 +169,6 @@ namespace UnityEngine
 			localScl = other.localScl;
 		}
 
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild(int index) { return children[index]; }
-
-		public bool IsChildOf(Transform other)
-		{
-			for (Transform t = this; t != null; t = t.parentTransform)
-				if (ReferenceEquals(t, other)) return true;
-			return false;
-		}
-
 		/// <summary>A child by name, or a path of names ("Canvas/Text"), active or not.</summary>
 		public Transform Find(string path)
 		{
@@ -255,11 +184,6 @@ namespace UnityEngine
 				t = next;
 			}
 			return t;
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return children.ToArray().GetEnumerator();
 		}
 	}
 }

@@ -15,7 +15,6 @@ namespace UnityEngine.UI
 		}
 
 		public Color color = new Color(50f / 255f, 50f / 255f, 50f / 255f, 1f);
-		public int fontSize = 14;
 
 		internal override void CopyFrom(Component original, Func<object, object> remap)
 		{
@@ -23,7 +22,6 @@ namespace UnityEngine.UI
 			Text o = (Text)original;
 			value = o.value;
 			color = o.color;
-			fontSize = o.fontSize;
 		}
 	}
 }

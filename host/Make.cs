@@ -1,7 +1,8 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 // Small helpers that build scene objects in code, as Unity's scene files would.
-public static class Build
+public static class Make
 {
 	public static GameObject Obj(string name, float x, float y, GameObject parent = null)
 	{
@@ -38,11 +39,26 @@ public static class Build
 		return body;
 	}
 
-	public static UnityEngine.UI.Text Text(GameObject go, string text)
+	// A touchable sprite: its box (w x h, centred) is what a touch finds.
+	public static GameObject Button(string name, string sprite, float x, float y, float w, float h, GameObject parent = null)
 	{
-		UnityEngine.UI.Text t = go.AddComponent<UnityEngine.UI.Text>();
-		t.text = text;
-		return t;
+		GameObject button = Obj(name, x, y, parent);
+		Sprite(button, sprite, 10);
+		Box(button, w, h);
+		return button;
+	}
+
+	// An empty UI Text (the scripts fill it in).
+	public static Text Text(GameObject go)
+	{
+		return go.AddComponent<Text>();
+	}
+
+	// "PARENT/Canvas/Text", as the scripts find it.
+	public static Text CanvasText(GameObject parent)
+	{
+		Vector3 p = parent.transform.position;
+		return Text(Obj("Text", p.x, p.y, Obj("Canvas", p.x, p.y, parent)));
 	}
 
 	public static AudioSource Sound(GameObject go, string clip)
