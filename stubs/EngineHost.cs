@@ -222,8 +222,6 @@ namespace UnityEngine
 			{
 				int index = pendingLoad;
 				pendingLoad = -1;
-				ClearScene();
-				Application.loadedLevel = index;
 				if (EngineHost.SceneLoader != null) EngineHost.SceneLoader(index);
 			}
 		}
