@@ -196,12 +196,12 @@ public static class ModeScenes
 		message.AddComponent<SpaceModeGravityMessage>().gravityMessageSprites = new Sprite[] {
 			new Sprite("earth gravity message"), new Sprite("moon gravity message"), new Sprite("zero gravity message") };
 
-		// the machine's floor and a top above the claw, under "ClawMachine"
+		// the machine's floor and a top above the claw over the whole width (the chute too), under "ClawMachine"
 		GameObject machine = Make.Obj("ClawMachine", 0f, 0f);
 		GameObject bottom = GameObject.Find("BottomBarrier");
 		bottom.transform.SetParent(machine.transform);
 		bottom.AddComponent<SpaceModeBottomBarrier>();
-		GameObject top = GameScene.Wall("TopBarrier", -3.8f, 18.4f, 5.3f, 5.8f);
+		GameObject top = GameScene.Wall("TopBarrier", -9.2f, 18.4f, 5.3f, 5.8f);
 		top.transform.SetParent(machine.transform);
 		top.AddComponent<SpaceModeTopBarrier>();
 
@@ -358,7 +358,7 @@ public static class ModeScenes
 		return Make.Prefab(root);
 	}
 
-	// A carousel (made at y 1.1): it moves left and right; its horse (layer 18) rides up and down
+	// A carousel (made at y 1.1): it moves left and right; its horse (layer 18, kinematic) rides up and down
 	// and carries the plushy that lands on its saddle.
 	static GameObject Carousel()
 	{
@@ -372,6 +372,7 @@ public static class ModeScenes
 		Make.Sprite(horse, "horse 0", 1);
 		// its saddle, where CarnivalModeCarouselHorse's platform area is
 		Make.Box(horse, 1.2f, 0.2f).offset = new Vector2(-0.52f, 0.17f);
+		Make.Body(horse, true, 0f);
 		script.horse = horse.AddComponent<CarnivalModeCarouselHorse>();
 		script.horse.carousel = script;
 		script.horse.horseSprites = Make.Sprites("horse ", 4);

@@ -1,6 +1,7 @@
 // A stand-in for the Unity engine (not the real thing): a plain 2D physics — bodies with gravity and
-// velocity, axis-aligned box colliders, Enter/Stay/Exit contact messages, pushing dynamic bodies out of
-// static and kinematic ones, and point raycasts. Enough for this game, nothing like Box2D.
+// velocity, axis-aligned box colliders, Enter/Stay/Exit contact messages (none between two solid
+// kinematic bodies), pushing dynamic bodies out of kinematic and then static ones (never through a
+// static one), and point raycasts. Enough for this game, nothing like Box2D.
 using System;
 using System.Collections.Generic;
 
@@ -17,6 +18,7 @@ namespace UnityEngine
 		public RigidbodyConstraints2D constraints = RigidbodyConstraints2D.None;
 		internal Vector2? movePosition;
 		internal float? moveRotation;
+		internal Vector2 stepStart;   // where the last fixed step found it
 
 		public Vector2 position
 		{
@@ -329,10 +331,12 @@ namespace UnityEngine
 					if (aHasBody ? ReferenceEquals(ra, rb) : ReferenceEquals(rb, null)) continue;
 					Collider2D b = live[j];
 					if (Physics2D.Ignored(a, b)) continue;
+					bool trigger = a.isTrigger || b.isTrigger;
+					if (!trigger && BothKinematic(a, b)) continue;
 					long key = Physics2D.PairKey(a, b);
 					Contact old;
 					if (touching.TryGetValue(key, out old)) now[key] = old;
-					else now[key] = new Contact { a = a, b = b, trigger = a.isTrigger || b.isTrigger };
+					else now[key] = new Contact { a = a, b = b, trigger = trigger };
 				}
 			}
 
@@ -347,10 +351,18 @@ namespace UnityEngine
 			foreach (KeyValuePair<int, Contact> e in events)
 			{
 				Contact c = e.Value;
+				if (!c.trigger && e.Key != EXIT && BothKinematic(c.a, c.b)) continue;   // made so by an earlier message
 				string message = c.trigger ? TRIGGER_MESSAGES[e.Key] : COLLISION_MESSAGES[e.Key];
 				Deliver(c.a, c.b, message, c.trigger);
 				Deliver(c.b, c.a, message, c.trigger);
 			}
+		}
+
+		/// <summary>As in Unity, two kinematic bodies touch only through a trigger.</summary>
+		private static bool BothKinematic(Collider2D a, Collider2D b)
+		{
+			Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+			return ra != null && rb != null && ra.isKinematic && rb.isKinematic;
 		}
 
 		private static bool BodyLive(Rigidbody2D body)
@@ -362,6 +374,7 @@ namespace UnityEngine
 		private static void Integrate(Rigidbody2D body, float dt)
 		{
 			RigidbodyConstraints2D k = body.constraints;
+			body.stepStart = body.position;
 			if (body.movePosition.HasValue)
 			{
 				Vector2 target = body.movePosition.Value;
@@ -394,21 +407,20 @@ namespace UnityEngine
 
 		private static void Resolve(List<Collider2D> live)
 		{
-			// The solids that stay put while pushing: no body or a kinematic one.
+			// The solids that stay put while pushing: kinematic ones first, then those with no body, which
+			// have the last word: what a kinematic one pushes into the floor comes back out on top.
 			List<Collider2D> walls = new List<Collider2D>();
-			List<Bounds> wallBoxes = new List<Bounds>();
 			List<Collider2D> movers = new List<Collider2D>();
+			int kinematic = 0;
 			foreach (Collider2D c in live)
 			{
 				if (c.isTrigger) continue;
 				Rigidbody2D body = c.attachedRigidbody;
-				if (body == null || body.isKinematic)
-				{
-					walls.Add(c);
-					wallBoxes.Add(c.bounds);
-				}
+				if (body == null) walls.Add(c);
+				else if (body.isKinematic) walls.Insert(kinematic++, c);
 				else if (BodyLive(body)) movers.Add(c);
 			}
+			List<Bounds> wallBoxes = walls.ConvertAll(c => c.bounds);
 			foreach (Collider2D mine in movers)
 			{
 				Rigidbody2D body = mine.attachedRigidbody;
@@ -416,7 +428,7 @@ namespace UnityEngine
 				for (int i = 0; i < walls.Count; i++)
 				{
 					if (!Overlap(box, wallBoxes[i]) || Physics2D.Ignored(mine, walls[i])) continue;
-					PushOut(body, box, wallBoxes[i]);
+					PushOut(body, box, wallBoxes[i], i >= kinematic);
 					box = mine.bounds;
 				}
 			}
@@ -427,23 +439,35 @@ namespace UnityEngine
 			return a.min.x < b.max.x && a.max.x > b.min.x && a.min.y < b.max.y && a.max.y > b.min.y;
 		}
 
-		/// <summary>Moves the body out of the box along the axis it went in least, and stops its motion into it.</summary>
-		private static void PushOut(Rigidbody2D body, Bounds a, Bounds b)
+		/// <summary>Moves the body out of the box along the axis it went in least, and stops its motion into it.
+		/// Out of a static box, the body goes back to the side it was on when the step began, never through.</summary>
+		private static void PushOut(Rigidbody2D body, Bounds a, Bounds b, bool isStatic)
 		{
 			float overlapX = Math.Min(a.max.x - b.min.x, b.max.x - a.min.x);
 			float overlapY = Math.Min(a.max.y - b.min.y, b.max.y - a.min.y);
 			if (overlapX <= 0f || overlapY <= 0f) return;
+			Vector3 from = a.center;
+			bool alongX = overlapX < overlapY;
+			if (isStatic)
+			{
+				Vector2 back = body.stepStart - body.position;
+				Bounds was = new Bounds(a.center + (Vector3)back, a.max - a.min);
+				bool besideX = was.max.x <= b.min.x + SKIN || was.min.x >= b.max.x - SKIN;
+				bool besideY = was.max.y <= b.min.y + SKIN || was.min.y >= b.max.y - SKIN;
+				if (besideX != besideY) alongX = besideX;
+				from = was.center;
+			}
 			Vector3 p = body.transform.position;
 			Vector2 v = body.velocity;
-			if (overlapX < overlapY)
+			if (alongX)
 			{
-				if (a.center.x < b.center.x) { p.x -= overlapX; if (v.x > 0f) v.x = 0f; }
-				else { p.x += overlapX; if (v.x < 0f) v.x = 0f; }
+				if (from.x < b.center.x) { p.x -= a.max.x - b.min.x; if (v.x > 0f) v.x = 0f; }
+				else { p.x += b.max.x - a.min.x; if (v.x < 0f) v.x = 0f; }
 			}
 			else
 			{
-				if (a.center.y < b.center.y) { p.y -= overlapY; if (v.y > 0f) v.y = 0f; }
-				else { p.y += overlapY; if (v.y < 0f) v.y = 0f; }
+				if (from.y < b.center.y) { p.y -= a.max.y - b.min.y; if (v.y > 0f) v.y = 0f; }
+				else { p.y += b.max.y - a.min.y; if (v.y < 0f) v.y = 0f; }
 			}
 			body.transform.position = p;
 			body.velocity = v;

@@ -234,6 +234,28 @@ public class ModeScenesTests
 		}
 	}
 
+	// Left alone, what the rides, the waves and zero gravity move stays inside the machine's walls and
+	// above its floor (the bin's floor in the chute), where the claw can still get it.
+	[Theory]
+	[InlineData(3, 11, 1)]
+	[InlineData(4, 10, 1)]
+	[InlineData(5, 6, 1)]
+	[InlineData(5, 11, 1)]
+	public void UntouchedPlushiesStayInsideTheMachine(int mode, int level, int seed)
+	{
+		Session s = Play(mode, level, seed);
+		for (int second = 0; second < 20; second++)
+		{
+			NoError(s.Run("wait 1"));
+			foreach (UFOCatcherPlushy p in All<UFOCatcherPlushy>())
+			{
+				Vector3 at = p.transform.position;
+				bool inside = at.x > -9.2f && at.x < 18.2f && at.y > (at.x < -3.5f ? -5.5f : GameScene.FLOOR_TOP);
+				Assert.True(inside, p.name + " at " + at.x + ", " + at.y + " after " + (second + 1) + " s");
+			}
+		}
+	}
+
 	// ---- job 16: the hints show at Start and go when the claw moves or the game pauses
 
 	[Theory]
