@@ -48,7 +48,7 @@ public class GashaponPrize : MonoBehaviour {
 		float rate = (scale - 1.0f) / time;
 		while (i < scale - 1.0f) {
 			i += Time.deltaTime * rate;
-			thisTransform.localScale = new Vector2(scale + i, scale + i);
+			thisTransform.localScale = new Vector2(1.0f + i, 1.0f + i);
 			yield return null;
 		}
 	}

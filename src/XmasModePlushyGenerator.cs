@@ -695,6 +695,7 @@ public class XmasModePlushyGenerator : UFOCatcherPlushyGenerator
 				jumbler1Ref.stop();
 				jumbler2Ref.stop();
 			} else if (catchRef.plushiesToCatch == 4) {
+				yield return new WaitForSeconds(0.7f);
 				messageRef.show(4);
 				boxPlushyRef.choosePlushy();
 				jumbler1Ref.doubleBlindJumble();

@@ -171,17 +171,25 @@ public class ModeScenesTests
 		Assert.All(Plushies().FindAll(p => p.state == UFOCatcherPlushy.STATE_FREE), p => Assert.Equal(1f, p.GetComponent<Rigidbody2D>().gravityScale));
 	}
 
+	// The UFO drops its plushy after one crossing, at a point drawn once for it anywhere over the
+	// machine: over several games some drops land in the middle, not all just after the UFO turned.
 	[Fact]
 	public void SpaceUfoAbductsAPlushyAndDropsIt()
 	{
-		Session s = Play(4, 7);
-		UFOCatcherPlushy taken = null;
-		Assert.True(Until(s, () => (taken = Plushies().Find(p => p.state == UFOCatcherPlushy.STATE_ABDUCTED)) != null, 10f));
-		Assert.True(Until(s, () => !taken.GetComponent<SpriteRenderer>().enabled, 2f));
-		Assert.Contains("ufo 1 with plushy", s.Run("show"));
-		Assert.True(Until(s, () => taken.state == UFOCatcherPlushy.STATE_FREE, 40f));
-		Assert.True(taken.GetComponent<SpriteRenderer>().enabled);
-		Assert.True(taken.GetComponent<Collider2D>().enabled);
+		List<float> drops = new List<float>();
+		for (int seed = 1; seed <= 8; seed++)
+		{
+			Session s = Play(4, 7, seed);
+			UFOCatcherPlushy taken = null;
+			Assert.True(Until(s, () => (taken = Plushies().Find(p => p.state == UFOCatcherPlushy.STATE_ABDUCTED)) != null, 10f));
+			Assert.True(Until(s, () => !taken.GetComponent<SpriteRenderer>().enabled, 2f));
+			Assert.Contains("ufo 1 with plushy", s.Run("show"));
+			Assert.True(Until(s, () => taken.GetComponent<SpriteRenderer>().enabled, 40f));
+			drops.Add(taken.transform.position.x);
+			Assert.True(Until(s, () => taken.state == UFOCatcherPlushy.STATE_FREE, 2f));
+			Assert.True(taken.GetComponent<Collider2D>().enabled);
+		}
+		Assert.Contains(drops, x => x > 4f && x < 8f);
 	}
 
 	[Fact]

@@ -38,6 +38,7 @@ public class TouchLogic2D : MonoBehaviour
 						
 					case TouchPhase.Ended:
 						touchedObject.OnTouchEnded 	    ();
+						touchedObject = null;
 						break;
 						
 					case TouchPhase.Moved:
@@ -64,7 +65,7 @@ public class TouchLogic2D : MonoBehaviour
 						break;
 						
 					case TouchPhase.Moved:
-						touchedObject.OnTouchMovedAnywhere 	 (hit.centroid);
+						touchedObject.OnTouchMovedAnywhere 	 (Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position));
 						break;
 						
 					case TouchPhase.Stationary:

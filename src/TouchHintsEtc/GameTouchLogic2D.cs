@@ -41,6 +41,7 @@ public class GameTouchLogic2D : MonoBehaviour {
 							break;
 						case TouchPhase.Ended:
 								touchedObject.OnTouchEnded ();
+								touchedObject = null;
 							break;
 						case TouchPhase.Moved:
 								touchedObject.OnTouchMoved (hit.centroid);
@@ -59,7 +60,7 @@ public class GameTouchLogic2D : MonoBehaviour {
 							touchedObject = null;
 							break;
 						case TouchPhase.Moved:
-							touchedObject.OnTouchMovedAnywhere(hit.centroid);
+							touchedObject.OnTouchMovedAnywhere(Camera.main.ScreenToWorldPoint (Input.GetTouch (i).position));
 							break;
 						case TouchPhase.Stationary:
 							touchedObject.OnTouchStayedAnywhere();

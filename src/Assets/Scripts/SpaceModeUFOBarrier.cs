@@ -73,6 +73,7 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
             {
                 if (plushyInside)
                 {
+                    int cyclesBefore = numOfCycles;
                     if (crossMode == 0)
                     {
                         if (GetComponent<Rigidbody2D>().velocity == ufoVelRight)
@@ -159,7 +160,7 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
                             }
                         }
                     }
-                    if (numOfCycles == 1)
+                    if (numOfCycles == 1 && cyclesBefore == 0)
                     {
                         releasePoint = 6.046875f + Random.Range(-5.5f, 5.5f);
                     }

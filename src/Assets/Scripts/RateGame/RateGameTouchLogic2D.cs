@@ -37,7 +37,7 @@ public class RateGameTouchLogic2D : MonoBehaviour
 						switch(Input.GetTouch(i).phase)
 						{
 						case  TouchPhase.Began: touchedObject.OnTouchBegan(hit.centroid);  touch2Watch = currTouch;break;
-						case  TouchPhase.Ended: touchedObject.OnTouchEnded();  break;
+						case  TouchPhase.Ended: touchedObject.OnTouchEnded(); touchedObject = null; break;
 						case  TouchPhase.Moved: touchedObject.OnTouchMoved(hit.centroid); break;
 						case  TouchPhase.Stationary: touchedObject.OnTouchStayed(hit.centroid); break;
 						}
@@ -50,7 +50,7 @@ public class RateGameTouchLogic2D : MonoBehaviour
 						switch(Input.GetTouch(i).phase)
 						{
 						case  TouchPhase.Ended: touchedObject.OnTouchEndedAnywhere(); touchedObject = null; break;
-						case  TouchPhase.Moved: touchedObject.OnTouchMovedAnywhere(hit.centroid); break;
+						case  TouchPhase.Moved: touchedObject.OnTouchMovedAnywhere(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position)); break;
 						case  TouchPhase.Stationary: touchedObject.OnTouchStayedAnywhere(); break;
 						}
 					}

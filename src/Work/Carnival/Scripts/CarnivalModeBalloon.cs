@@ -175,6 +175,8 @@ public class CarnivalModeBalloon : MonoBehaviour {
 	IEnumerator jumblePop()
 	{
 		yield return new WaitForSeconds(0.6f);
+		if(state == STATE_POPPED)
+			yield break;
 	
 		state = STATE_POPPED;
 		GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeAll;

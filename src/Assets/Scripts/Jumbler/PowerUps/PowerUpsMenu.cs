@@ -95,6 +95,7 @@ public class PowerUpsMenu : MonoBehaviour {
 	}
 	
 	public void buttonPressed(){
+		anyButtonPressed = true;
 		gameModeRef.playButtonPressSound();
 	}
 	
