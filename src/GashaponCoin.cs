@@ -16,7 +16,7 @@ public class GashaponCoin : MonoBehaviour {
 	}
 
 	public void insertCoin() {
-		GameModeAndLevel.current.setCredits(-COIN_CREDITS);
+		GameModeAndLevel.current.addCredits(-COIN_CREDITS);
 		SaveLoad.Save();
 		StartCoroutine(turnKnob());
 	}

@@ -7,8 +7,8 @@ public class GashaponPrizeCollectionButton : MonoBehaviour, ITouchable2D {
 	private GashaponToGameModesButton toGameModesRef;
 
 	void Start () {
-		GameObject gashaponObj = GameObject.Find("ToGameModesButton");
-		toGameModesRef = gashaponObj.GetComponent<GashaponToGameModesButton>();
+		GameObject toGameModesObj = GameObject.Find("ToGameModesButton");
+		toGameModesRef = toGameModesObj.GetComponent<GashaponToGameModesButton>();
 	}
 
 	IEnumerator loadDelay() {

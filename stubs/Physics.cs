@@ -309,7 +309,7 @@ namespace UnityEngine
 			Dictionary<long, Contact> now = new Dictionary<long, Contact>();
 			int n = live.Count;
 			float[] minX = new float[n], maxX = new float[n], minY = new float[n], maxY = new float[n];
-			Rigidbody2D[] owners = new Rigidbody2D[n];
+			Rigidbody2D[] attachedBodies = new Rigidbody2D[n];
 			for (int i = 0; i < n; i++)
 			{
 				Bounds box = live[i].bounds;
@@ -317,17 +317,17 @@ namespace UnityEngine
 				// Touching within a hair counts, so a body resting on a floor stays in contact.
 				minX[i] = lo.x - SKIN; maxX[i] = hi.x + SKIN;
 				minY[i] = lo.y - SKIN; maxY[i] = hi.y + SKIN;
-				owners[i] = live[i].attachedRigidbody;
+				attachedBodies[i] = live[i].attachedRigidbody;
 			}
 			for (int i = 0; i < n; i++)
 			{
 				Collider2D a = live[i];
-				Rigidbody2D ra = owners[i];
+				Rigidbody2D ra = attachedBodies[i];
 				bool aHasBody = !ReferenceEquals(ra, null);
 				for (int j = i + 1; j < n; j++)
 				{
 					if (minX[i] > maxX[j] || maxX[i] < minX[j] || minY[i] > maxY[j] || maxY[i] < minY[j]) continue;
-					Rigidbody2D rb = owners[j];
+					Rigidbody2D rb = attachedBodies[j];
 					if (aHasBody ? ReferenceEquals(ra, rb) : ReferenceEquals(rb, null)) continue;
 					Collider2D b = live[j];
 					if (Physics2D.Ignored(a, b)) continue;
@@ -411,25 +411,25 @@ namespace UnityEngine
 			// have the last word: what a kinematic one pushes into the floor comes back out on top.
 			List<Collider2D> walls = new List<Collider2D>();
 			List<Collider2D> movers = new List<Collider2D>();
-			int kinematic = 0;
+			int kinematicCount = 0;
 			foreach (Collider2D c in live)
 			{
 				if (c.isTrigger) continue;
 				Rigidbody2D body = c.attachedRigidbody;
 				if (body == null) walls.Add(c);
-				else if (body.isKinematic) walls.Insert(kinematic++, c);
+				else if (body.isKinematic) walls.Insert(kinematicCount++, c);
 				else if (BodyLive(body)) movers.Add(c);
 			}
 			List<Bounds> wallBoxes = walls.ConvertAll(c => c.bounds);
-			foreach (Collider2D mine in movers)
+			foreach (Collider2D mover in movers)
 			{
-				Rigidbody2D body = mine.attachedRigidbody;
-				Bounds box = mine.bounds;
+				Rigidbody2D body = mover.attachedRigidbody;
+				Bounds box = mover.bounds;
 				for (int i = 0; i < walls.Count; i++)
 				{
-					if (!Overlap(box, wallBoxes[i]) || Physics2D.Ignored(mine, walls[i])) continue;
-					PushOut(body, box, wallBoxes[i], i >= kinematic);
-					box = mine.bounds;
+					if (!Overlap(box, wallBoxes[i]) || Physics2D.Ignored(mover, walls[i])) continue;
+					PushOut(body, box, wallBoxes[i], i >= kinematicCount);
+					box = mover.bounds;
 				}
 			}
 		}

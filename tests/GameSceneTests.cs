@@ -6,14 +6,14 @@ using Xunit;
 public class GameSceneTests
 {
 	// A new phone with the sound on (as the title screen leaves it), the game opened and Start tapped.
-	static Session Play(int level = 1, int seed = 3, string prefs = null)
+	static Session Play(int level = 1, int seed = 3, string prefKey = null)
 	{
 		TestHost.NewData();
 		EngineHost.Reset();
 		PlayerPrefs.SetString("Sound", "enabled");
-		if (prefs != null)
+		if (prefKey != null)
 		{
-			PlayerPrefs.SetInt(prefs, 4);
+			PlayerPrefs.SetInt(prefKey, 4);
 		}
 		Session s = TestHost.Open("game 1 " + level + " --seed " + seed, true);
 		s.Run("tap Start");
@@ -29,7 +29,7 @@ public class GameSceneTests
 	static UFOCatcherClaw Claw { get { return Find<UFOCatcherClaw>("Claw"); } }
 	static UFOCatcherGameMode Game { get { return Find<UFOCatcherGameMode>("GameMode"); } }
 	static UFOCatcherTriesLeft Tries { get { return Find<UFOCatcherTriesLeft>("Tries"); } }
-	static UFOCatcherPlushiesToCatch Count { get { return Find<UFOCatcherPlushiesToCatch>("PlushiesToCatch"); } }
+	static UFOCatcherPlushiesToCatch ToCatch { get { return Find<UFOCatcherPlushiesToCatch>("PlushiesToCatch"); } }
 	static UFOCatcherPlushyGenerator Generator { get { return Find<UFOCatcherPlushyGenerator>("PlushyGenerator"); } }
 	static UFOCatcherBoxPlushy Box { get { return Find<UFOCatcherBoxPlushy>("CatchBoxPlushy"); } }
 	static PowerUps PowerUps { get { return GameModeAndLevel.current.powerUps; } }
@@ -103,7 +103,7 @@ public class GameSceneTests
 		Assert.Contains("sound: drop plushy", output);
 		Assert.Contains("sound: good job", output);
 		Assert.True(target == null);
-		Assert.Equal(2, Count.plushiesToCatch);
+		Assert.Equal(2, ToCatch.plushiesToCatch);
 		Assert.Contains("\"PLUSHIES TO CATCH: 2\"", s.Run("show"));
 		Assert.Equal(2, Box.caughtPlushies.Count);
 		Assert.Equal(3, Tries.tries);
@@ -120,7 +120,7 @@ public class GameSceneTests
 		Assert.Contains("WrongPlushy", screen);
 		Assert.DoesNotContain("Tries/Heart3", screen);
 		Assert.Equal(2, Tries.tries);
-		Assert.Equal(3, Count.plushiesToCatch);
+		Assert.Equal(3, ToCatch.plushiesToCatch);
 	}
 
 	// Job 10: the last target caught wins: stars, credits won and total, saved; Next Level loads level 2.
@@ -309,7 +309,7 @@ public class GameSceneTests
 		Assert.Equal(1, coins.getCreditsCaught());
 		Assert.Single(coins.coins);
 		Assert.Equal(3, Tries.tries);
-		Assert.Equal(3, Count.plushiesToCatch);
+		Assert.Equal(3, ToCatch.plushiesToCatch);
 		CatchTargets(s, 3);
 		string screen = s.Run("wait 1.5") + s.Run("show");
 		Assert.Contains("\"CREDITS WON: 3+1\"", screen);
@@ -347,8 +347,8 @@ public class GameSceneTests
 		{
 			Tries.decrease();
 		}
-		Count.plushiesToCatch = 1;
-		Count.decrease();
+		ToCatch.plushiesToCatch = 1;
+		ToCatch.decrease();
 		return s.Run("wait 1.5") + s.Run("show");
 	}
 

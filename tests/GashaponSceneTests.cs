@@ -13,7 +13,7 @@ public class GashaponSceneTests
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetString("Sound", "enabled");
 		GameModeAndLevel game = new GameModeAndLevel();
-		game.setCredits(credits);
+		game.addCredits(credits);
 		for (int i = 0; i < GashaponMode.NUM_OF_PRIZES * eachPrize; i++)
 		{
 			game.gashaponMode.increaseCount(i % GashaponMode.NUM_OF_PRIZES);

@@ -20,10 +20,10 @@ public class SaveTests
 		Assert.Equal(1, game.getCurrentMode());
 		Assert.Equal(1, game.getCurrentLevel());
 		Assert.Equal(0, game.getCredits());
-		game.setCredits(20);
-		game.setCredits(7);
+		game.addCredits(20);
+		game.addCredits(7);
 		Assert.Equal(27, game.getCredits());
-		game.setCredits(-25);
+		game.addCredits(-25);
 		Assert.Equal(2, game.getCredits());
 	}
 
@@ -106,7 +106,7 @@ public class SaveTests
 		GameModeAndLevel game = Fresh();
 		game.setCurrentMode(4);
 		game.setCurrentLevel(7);
-		game.setCredits(31);
+		game.addCredits(31);
 		game.gameModes[3].setScore(6, 2);
 		game.gameModes[3].setMaxLevel(6);
 		game.gameModes[3].setCaughtPlushy(12);

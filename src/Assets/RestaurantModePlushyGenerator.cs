@@ -332,7 +332,7 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 	}
 
 	public override void generatePlushiesLevel9(){
-		bool createdSup = false;
+		bool placedOnDish = false;
 		for(int i = 0; i < 9; i++){
 			int rand = UnityEngine.Random.Range (7, 19);
 			switch (rand) {
@@ -357,9 +357,9 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add((GameObject)Instantiate (plushies [11], start, transform.rotation));
 				break;
 			case 12:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3(6.446875f, 0.5f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 12), -3.3f, 0);
 				}
@@ -370,18 +370,18 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add((GameObject)Instantiate (plushies [13], start, transform.rotation));
 				break;
 			case 14:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3(6.446875f, 0.5f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3(locationGenerator(4.0625f,14), -3.3f, 0);
 				}
 				myPlushies.Add((GameObject)Instantiate (plushies [14], start, transform.rotation));
 				break;
 			case 15:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3(6.446875f, 0.5f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3(locationGenerator(2.375f,15), -3.1f, 0);
 				}
@@ -423,41 +423,41 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 	}
 
 	public override void generatePlushiesLevel10(){
-		bool createdSup = false;
+		bool placedOnDish = false;
 		for (int i = 0; i < 10; i++) {
 			int rand = UnityEngine.Random.Range (12, 19);
 			switch (rand) {
 			case 12:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3 (RestaurantModeDishBarrier.DISH_MINX + 0.6f, 1.4f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 12), -3.3f, 0);
 				}
 				myPlushies.Add ((GameObject)Instantiate (plushies [12], start, transform.rotation));
 				break;
 			case 13:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3 (RestaurantModeDishBarrier.DISH_MINX + 0.6f, 1.4f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 13), -3.3f, 0);
 				}
 				myPlushies.Add ((GameObject)Instantiate (plushies [13], start, transform.rotation));
 				break;
 			case 14:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3 (RestaurantModeDishBarrier.DISH_MINX + 0.6f, 1.4f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3 (locationGenerator (4.0625f, 14), -3.3f, 0);
 				}
 				myPlushies.Add ((GameObject)Instantiate (plushies [14], start, transform.rotation));
 				break;
 			case 15:
-				if (createdSup == false) {
+				if (placedOnDish == false) {
 					start = new Vector3 (RestaurantModeDishBarrier.DISH_MINX + 0.6f, 1.4f, 0);
-					createdSup = true;
+					placedOnDish = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 15), -3.1f, 0);
 				}
@@ -499,13 +499,13 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 	}
 
 	public override void generatePlushiesLevel11(){
-		bool createdSup1 = false;
-		bool createdSup2 = false;
+		bool placedOnDish1 = false;
+		bool placedOnDish2 = false;
 		GameObject temp;
-		int towelType = UnityEngine.Random.Range (0, 11);
+		int specialPlushyNum = UnityEngine.Random.Range (0, 11);
 		int rand = 0;
 		for (int i = 0; i < 11; i++) {
-			if (i != towelType) {
+			if (i != specialPlushyNum) {
 				do {
 					rand = UnityEngine.Random.Range (0, 20);
 				} while(rand == 19);
@@ -562,12 +562,12 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add ((GameObject)Instantiate (plushies [11], start, transform.rotation));
 				break;
 			case 12:
-				if (createdSup1 == false) {
+				if (placedOnDish1 == false) {
 					start = new Vector3 (1.346875f, 1.0f, 0);
-					createdSup1 = true;
-				} else if (createdSup2 == false){
+					placedOnDish1 = true;
+				} else if (placedOnDish2 == false){
 					start = new Vector3 (10.746875f, 1.0f, 0);
-					createdSup2 = true;
+					placedOnDish2 = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 12), -3.3f, 0);
 				}
@@ -576,12 +576,12 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add(temp);
 				break;
 			case 13:
-				if (createdSup1 == false) {
+				if (placedOnDish1 == false) {
 					start = new Vector3 (1.346875f, 1.2f, 0);
-					createdSup1 = true;
-				} else if (createdSup2 == false){
+					placedOnDish1 = true;
+				} else if (placedOnDish2 == false){
 					start = new Vector3 (10.746875f, 1.2f, 0);
-					createdSup2 = true;
+					placedOnDish2 = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 13), -3.3f, 0);
 				}
@@ -590,12 +590,12 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add(temp);
 				break;
 			case 14:
-				if (createdSup1 == false) {
+				if (placedOnDish1 == false) {
 					start = new Vector3 (1.346875f, 1.0f, 0);
-					createdSup1 = true;
-				} else if (createdSup2 == false){
+					placedOnDish1 = true;
+				} else if (placedOnDish2 == false){
 					start = new Vector3 (10.746875f, 1.0f, 0);
-					createdSup2 = true;
+					placedOnDish2 = true;
 				} else {
 					start = new Vector3 (locationGenerator (4.0625f, 14), -3.3f, 0);
 				}
@@ -604,12 +604,12 @@ public class RestaurantModePlushyGenerator : UFOCatcherPlushyGenerator {
 				myPlushies.Add(temp);
 				break;
 			case 15:
-				if (createdSup1 == false) {
+				if (placedOnDish1 == false) {
 					start = new Vector3 (1.346875f, 1.0f, 0);
-					createdSup1 = true;
-				} else if (createdSup2 == false){
+					placedOnDish1 = true;
+				} else if (placedOnDish2 == false){
 					start = new Vector3 (10.746875f, 1.0f, 0);
-					createdSup2 = true;
+					placedOnDish2 = true;
 				} else {
 					start = new Vector3 (locationGenerator (2.375f, 15), -3.1f, 0);
 				}

@@ -64,7 +64,7 @@ public class GameModeAndLevel {
 	}
 
 	//adds pCredits (negative to spend)
-	public void setCredits(int pCredits) {
+	public void addCredits(int pCredits) {
 		credits += pCredits;
 	}
 }

@@ -12,8 +12,8 @@ public class GameTouchLogic2D : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject tem= GameObject.Find ("GameMode");
-		gameMode= tem.GetComponent<UFOCatcherGameMode> ();;
+		GameObject gameModeObj= GameObject.Find ("GameMode");
+		gameMode= gameModeObj.GetComponent<UFOCatcherGameMode> ();
 	}
 	
 	// Update is called once per frame

@@ -86,8 +86,8 @@ public class StartClaw : MonoBehaviour
         slowRightVelocity = new Vector2(CLAW_SLOW_VELOCITY_X, 0f);
         catchArea = new Rect(transform.position.x - 0.35f, transform.position.y - 0.9f, 0.7f, 0.2f);
 
-        GameObject x = GameObject.Find("Girl");
-        girlRef = x.GetComponent<StartGirl>();
+        GameObject girlObj = GameObject.Find("Girl");
+        girlRef = girlObj.GetComponent<StartGirl>();
         clawRodRef = GameObject.Find("ClawRod");
         clawRodY = clawRodRef.transform.position.y;
         rodScale = clawRodRef.transform.localScale;

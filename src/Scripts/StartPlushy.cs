@@ -34,10 +34,10 @@ public class StartPlushy : MonoBehaviour, ITouchable2D
 
     public virtual void Start()
     {
-        GameObject x = GameObject.Find("Claw");
-        clawRef = x.GetComponent<StartClaw>();
-        GameObject y = GameObject.Find("PlushyGenerator");
-        generatorRef = y.GetComponent<StartPlushyGenerator>();
+        GameObject clawObj = GameObject.Find("Claw");
+        clawRef = clawObj.GetComponent<StartClaw>();
+        GameObject generatorObj = GameObject.Find("PlushyGenerator");
+        generatorRef = generatorObj.GetComponent<StartPlushyGenerator>();
         plushyArea = new Rect(transform.position.x - GetComponent<BoxCollider2D>().size.x / 2f, transform.position.y - GetComponent<BoxCollider2D>().size.y / 2f, GetComponent<BoxCollider2D>().size.x, GetComponent<BoxCollider2D>().size.y);
     }
 

@@ -21,32 +21,32 @@ public class StartPlushyGenerator : MonoBehaviour
     public StartPlushyGenerator()
     {
         myPlushies = new List<GameObject>();
-        List<int> x = new List<int>();
-        x.Add(0);
-        x.Add(1);
-        x.Add(2);
-        x.Add(3);
-        x.Add(4);
-        x.Add(5);
-        x.Add(6);
-        x.Add(7);
-        x.Add(8);
-        locationNumList = x;
+        List<int> initLocationNumList = new List<int>();
+        initLocationNumList.Add(0);
+        initLocationNumList.Add(1);
+        initLocationNumList.Add(2);
+        initLocationNumList.Add(3);
+        initLocationNumList.Add(4);
+        initLocationNumList.Add(5);
+        initLocationNumList.Add(6);
+        initLocationNumList.Add(7);
+        initLocationNumList.Add(8);
+        locationNumList = initLocationNumList;
     }
 
     private void Start()
     {
-        GameObject x = GameObject.Find("Claw");
-        clawRef = x.GetComponent<StartClaw>();
+        GameObject clawObj = GameObject.Find("Claw");
+        clawRef = clawObj.GetComponent<StartClaw>();
         generatePlushies();
     }
 
     private void generatePlushies()
     {
-        for (int x = 0; x < 5; x++)
+        for (int i = 0; i < 5; i++)
         {
-            int y = UnityEngine.Random.Range(0, 9);
-            switch (y)
+            int rand = UnityEngine.Random.Range(0, 9);
+            switch (rand)
             {
                 case 0:
                     start = new Vector3(locationGenerator(2.3125f, 0), -3.1f, 0f);
@@ -128,18 +128,18 @@ public class StartPlushyGenerator : MonoBehaviour
 
     public int generateLocationNum()
     {
-        int x = 0;
+        int location = 0;
         if (locationNumList.Count > 0)
         {
-            int y = UnityEngine.Random.Range(0, locationNumList.Count);
-            x = locationNumList[y];
-            locationNumList.Remove(x);
+            int index = UnityEngine.Random.Range(0, locationNumList.Count);
+            location = locationNumList[index];
+            locationNumList.Remove(location);
         }
         else
         {
-            x = UnityEngine.Random.Range(0, 9);
+            location = UnityEngine.Random.Range(0, 9);
         }
-        return x;
+        return location;
     }
 
     public void checkPlushy(StartPlushy pPlushy)

@@ -93,17 +93,17 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 	
 	public override void generatePlushiesLevel4()
 	{
-		bool foundWrite = false;
+		bool placedOnPlatform = false;
 		for(int i = 0; i < 7; i++)
 		{
 			int n = Random.Range(0, 7);
         	switch(n)
         	{
         		case 0:
-        			if(!foundWrite)
+        			if(!placedOnPlatform)
         			{
         				start = new Vector3(6.1f, 1.1f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -112,10 +112,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[0], start, transform.rotation));
 			        break;
 		        case 1:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(6.1f, 1.1f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -124,10 +124,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[1], start, transform.rotation));
 			        break;
 		        case 2:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(6.1f, 1.1f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -136,10 +136,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[2], start, transform.rotation));
 			        break;
 		        case 3:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(6.1f, 1.1f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -171,17 +171,17 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 	
 	public override void generatePlushiesLevel5()
 	{
-		bool foundWrite = false;
+		bool placedOnPlatform = false;
 		for(int i = 0; i < 8; i++)
 		{
 			int n = Random.Range(0, 9);
         	switch(n)
         	{
         		case 0:
-        			if(!foundWrite)
+        			if(!placedOnPlatform)
         			{
         				start = new Vector3(9.15f, 1.3f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -190,10 +190,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[0], start, transform.rotation));
 			        break;
 		        case 1:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(9.15f, 1.3f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -202,10 +202,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[1], start, transform.rotation));
 			        break;
 		        case 2:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(9.15f, 1.3f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -214,10 +214,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[2], start, transform.rotation));
 			        break;
 		        case 3:
-		        	if(!foundWrite)
+		        	if(!placedOnPlatform)
         			{
         				start = new Vector3(9.15f, 1.3f, 0f);
-        				foundWrite = true;
+        				placedOnPlatform = true;
         			}
         			else
         			{
@@ -443,8 +443,8 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 	
 	public override void generatePlushiesLevel9()
 	{
-		bool foundWriteOne = false;
-		bool foundWriteTwo = false;
+		bool placedOnPlatform1 = false;
+		bool placedOnPlatform2 = false;
 		for(int i = 0; i < 9; i++)
 		{
 			int n = Random.Range(7, 19);
@@ -471,10 +471,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[11], start, transform.rotation));
 			        break;
 			     case 12:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(1.85f, 1.49f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
 			        else
 			        {
@@ -483,10 +483,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[12], start, transform.rotation));
 			        break;
 			     case 13:
-			     	if(!foundWriteTwo)
+			     	if(!placedOnPlatform2)
         			{
 				        start = new Vector3(10.15f, 1.49f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -495,15 +495,15 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[13], start, transform.rotation));
 			        break;
 			     case 14:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(1.85f, 1.1f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
-			        else if(!foundWriteTwo)
+			        else if(!placedOnPlatform2)
 			        {
 			        	start = new Vector3(10.15f, 1.1f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -512,10 +512,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[14], start, transform.rotation));
 			        break;
 			     case 15:
-			     	if(!foundWriteTwo)
+			     	if(!placedOnPlatform2)
         			{
 				        start = new Vector3(10.15f, 1.86f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -524,10 +524,10 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[15], start, transform.rotation));
 			        break;
 			     case 16:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(1.85f, 1.86f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
 			        else
 			        {
@@ -562,23 +562,23 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 	
 	public override void generatePlushiesLevel10()
 	{
-		bool foundWriteOne = false;
-		bool foundWriteTwo = false;
+		bool placedOnPlatform1 = false;
+		bool placedOnPlatform2 = false;
 		for(int i = 0; i < 10; i++)
 		{
 			int n = Random.Range(12, 19);
         	switch(n)
         	{
 			     case 12:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(6.04f, 1.86f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
-			        else if(!foundWriteTwo)
+			        else if(!placedOnPlatform2)
 			        {
 			        	start = new Vector3(6.05f, 0f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -587,15 +587,15 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[12], start, transform.rotation));
 			        break;
 			     case 13:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(6.04f, 1.86f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
-			        else if(!foundWriteTwo)
+			        else if(!placedOnPlatform2)
 			        {
 			        	start = new Vector3(6.05f, 0f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -604,15 +604,15 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 			        this.myPlushies.Add((GameObject)Instantiate(plushies[13], start, transform.rotation));
 			        break;
 			     case 14:
-			     	if(!foundWriteOne)
+			     	if(!placedOnPlatform1)
         			{
 				        start = new Vector3(6.04f, 1.4f, 0f);
-				        foundWriteOne = true;
+				        placedOnPlatform1 = true;
 			        }
-			        else if(!foundWriteTwo)
+			        else if(!placedOnPlatform2)
 			        {
 			        	start = new Vector3(6.05f, -0.9f, 0f);
-				        foundWriteTwo = true;
+				        placedOnPlatform2 = true;
 			        }
 			        else
 			        {
@@ -654,11 +654,11 @@ public class NormalModePlushyGenerator : UFOCatcherPlushyGenerator
 	
 	public override void generatePlushiesLevel11()
 	{
-		int writable = Random.Range(0, 11);
+		int specialPlushyNum = Random.Range(0, 11);
 		int n = 0;
 		for(int i = 0; i < 11; i++)
 		{
-			if(i != writable)
+			if(i != specialPlushyNum)
 			{
 				do
 				{

@@ -464,10 +464,10 @@ public class SpaceModePlushyGenerator : UFOCatcherPlushyGenerator {
 	}
 
 	public override void generatePlushiesLevel11() {
-		int coinNum = Random.Range(0,5);
+		int specialPlushyNum = Random.Range(0,5);
 		int num = 0;
 		for (int i = 0; i < 5; i++) {
-			if (i != coinNum) {
+			if (i != specialPlushyNum) {
 				do {
 					num = Random.Range(0, 20);
 				} while (num == 19);

@@ -17,8 +17,8 @@ public class SpaceModeUFOAbductionBeam : MonoBehaviour {
 		{
 			if (other.gameObject.CompareTag("PlushyCollisionArea") && other.gameObject.GetComponentInParent<UFOCatcherPlushy>().state == UFOCatcherPlushy.STATE_FREE)
 			{
-                int thirtyChance = Random.Range(0, 20);
-                if (thirtyChance < 6 || thirtyChance > 14)
+                int chance = Random.Range(0, 20);
+                if (chance < 6 || chance > 14)
                 {
                     ufoRef.abductPlushy(other.gameObject.GetComponentInParent<UFOCatcherPlushy>());
                 }

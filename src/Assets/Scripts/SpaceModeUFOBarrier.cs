@@ -8,10 +8,10 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
 	private static Vector2 ufoVelRight = new Vector2(3.0f, 0.0f);
     private static Vector2 ufoVelLeft = new Vector2(-3.0f, 0.0f);
     private static Vector2 ufoVelStop = new Vector2(0.0f, 0.0f);
-    private static Vector2 ufoCross1 = new Vector2(-3.42f, -1.0f);
-    private static Vector2 ufoCross2 = new Vector2(-3.42f, 1.0f);
-    private static Vector2 ufoCross3 = new Vector2(3.42f, -1.0f);
-    private static Vector2 ufoCross4 = new Vector2(3.42f, 1.0f);
+    private static Vector2 ufoCrossDownLeft = new Vector2(-3.42f, -1.0f);
+    private static Vector2 ufoCrossUpLeft = new Vector2(-3.42f, 1.0f);
+    private static Vector2 ufoCrossDownRight = new Vector2(3.42f, -1.0f);
+    private static Vector2 ufoCrossUpRight = new Vector2(3.42f, 1.0f);
     private static float x_min = -2.45f;
     private static float x_max = 14.65f;
     public SpaceModeUFOAbductionBeam beamRef;
@@ -35,8 +35,7 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
         gravityMessageRef = gravityMessage.GetComponent<SpaceModeGravityMessage>();
         rend = GetComponent<SpriteRenderer>();
         GetComponent<Collider2D>().enabled = false;
-        var getat = Random.Range(0, 2);
-        if (getat == 0)
+        if (Random.Range(0, 2) == 0)
         {
             GetComponent<Rigidbody2D>().velocity = ufoVelRight;
         }
@@ -89,25 +88,25 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
                                 {
                                     if (transform.position.y > 0.5f)
                                     {
-                                        GetComponent<Rigidbody2D>().velocity = ufoCross1;
+                                        GetComponent<Rigidbody2D>().velocity = ufoCrossDownLeft;
                                     }
                                     else if (transform.position.y < -3f)
                                     {
-                                        GetComponent<Rigidbody2D>().velocity = ufoCross2;
+                                        GetComponent<Rigidbody2D>().velocity = ufoCrossUpLeft;
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            if (GetComponent<Rigidbody2D>().velocity == ufoCross1)
+                            if (GetComponent<Rigidbody2D>().velocity == ufoCrossDownLeft)
                             {
                                 if (transform.position.x <= x_min)
                                 {
                                     GetComponent<Rigidbody2D>().velocity = ufoVelRight;
                                 }
                             }
-                            else if (GetComponent<Rigidbody2D>().velocity == ufoCross2)
+                            else if (GetComponent<Rigidbody2D>().velocity == ufoCrossUpLeft)
                             {
                                 if (transform.position.x <= x_min)
                                 {
@@ -132,25 +131,25 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
                                 {
                                     if (transform.position.y > 0.5f)
                                     {
-                                        GetComponent<Rigidbody2D>().velocity = ufoCross3;
+                                        GetComponent<Rigidbody2D>().velocity = ufoCrossDownRight;
                                     }
                                     else if (transform.position.y < -3f)
                                     {
-                                        GetComponent<Rigidbody2D>().velocity = ufoCross4;
+                                        GetComponent<Rigidbody2D>().velocity = ufoCrossUpRight;
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            if (GetComponent<Rigidbody2D>().velocity == ufoCross3)
+                            if (GetComponent<Rigidbody2D>().velocity == ufoCrossDownRight)
                             {
                                 if (transform.position.x >= x_max)
                                 {
                                     GetComponent<Rigidbody2D>().velocity = ufoVelLeft;
                                 }
                             }
-                            else if (GetComponent<Rigidbody2D>().velocity == ufoCross4)
+                            else if (GetComponent<Rigidbody2D>().velocity == ufoCrossUpRight)
                             {
                                 if (transform.position.x >= x_max)
                                 {

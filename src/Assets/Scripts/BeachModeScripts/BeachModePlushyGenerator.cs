@@ -8,13 +8,13 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 	{}
 
 	public override void generatePlushiesLevel1(){
-		for(int x = 0; x < 5; x++){
-			int y = 0;
+		for(int i = 0; i < 5; i++){
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 4);
-			switch (y)
+			num = Random.Range(0, 4);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -47,13 +47,13 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 	}
 
 	public override void generatePlushiesLevel3(){
-		for(int x = 0; x < 7; x++){
-			int y = 0;
+		for(int i = 0; i < 7; i++){
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 7);
-			switch (y)
+			num = Random.Range(0, 7);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -101,14 +101,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 	}
 
 	public override void generatePlushiesLevel4(){
-		for (int x = 0; x < 7; x++)
+		for (int i = 0; i < 7; i++)
 		{
-			int y = 0;
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 7);
-			switch (y)
+			num = Random.Range(0, 7);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -155,14 +155,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 
 	public override void generatePlushiesLevel5(){
 
-		for (int x = 0; x < 8; x++)
+		for (int i = 0; i < 8; i++)
 		{
-			int y = 0;
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 9);
-			switch (y)
+			num = Random.Range(0, 9);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -225,14 +225,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 
 	public override void generatePlushiesLevel6(){
 		
-		for (int x = 0; x < 8; x++)
+		for (int i = 0; i < 8; i++)
 		{
-			int y = 0;
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 10);
-			switch (y)
+			num = Random.Range(0, 10);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -305,14 +305,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 
 	public override void generatePlushiesLevel7(){
 
-		for (int x = 0; x < 9; x++)
+		for (int i = 0; i < 9; i++)
 		{
-			int y = 0;
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(0, 12);
-			switch (y)
+			num = Random.Range(0, 12);
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);
@@ -399,14 +399,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 
 	public override void generatePlushiesLevel8(){
 
-		for (int x = 0; x < 9; x++)
+		for (int i = 0; i < 9; i++)
 		{
-			int y = 0;
+			int num = 0;
 			
 			
 			//generates a random plushy using 
-			y = Random.Range(4, 14);
-			switch (y)
+			num = Random.Range(4, 14);
+			switch (num)
 			{
 			case 4: 
 				start = new Vector3(locationGenerator(2.6875f,4), -2f, 0);
@@ -477,14 +477,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 
 	public override void generatePlushiesLevel9(){
 				
-				for (int x = 0; x < 9; x++)
+				for (int i = 0; i < 9; i++)
 				{
-						int y = 0;
+						int num = 0;
 
 
 							//generates a random plushy using 
-							y = Random.Range(7, 19);
-							switch (y)
+							num = Random.Range(7, 19);
+							switch (num)
 						{
 						//my beach stuff
 						//mario hat
@@ -566,14 +566,14 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 	}
 
 	public override void generatePlushiesLevel10(){
-		for (int x = 0; x < 10; x++)
+		for (int i = 0; i < 10; i++)
 				{
-						int y = 0;
+						int num = 0;
 						
 						
 						//generates a random plushy using 
-						y = Random.Range(12, 19);
-						switch (y)
+						num = Random.Range(12, 19);
+						switch (num)
 						{
 						case 12:
 							start = new Vector3(locationGenerator(2.375f,12), -3.3f, 0);
@@ -632,28 +632,28 @@ public class BeachModePlushyGenerator : UFOCatcherPlushyGenerator{
 	}
 
 	public override void generatePlushiesLevel11(){
-		int plushyForJumble = Random.Range(0, 10); 
-		int y = 0;
+		int specialPlushyNum = Random.Range(0, 10); 
+		int num = 0;
 		
 		//chooses a plushy for jumble
-		for (int x = 0; x < 10; x++)
+		for (int i = 0; i < 10; i++)
 		{
 				
-				if (x != plushyForJumble)
+				if (i != specialPlushyNum)
 				{
 						
 						//generates a random plushy using 
 						do{
-								y = Random.Range(0, 20);
+								num = Random.Range(0, 20);
 						}
-						while (y == 19);
+						while (num == 19);
 				}
 				else
 				{
-						y = 19;
+						num = 19;
 				}
 				
-			switch (y)
+			switch (num)
 			{
 			case 0:
 				start = new Vector3(locationGenerator(2.3125f,0), -3.1f, 0);

@@ -5,7 +5,7 @@ public class UFOCatcherJumbler : MonoBehaviour {
 	public static int STOP_STATE = 0;
 	public static int SINGLE_JUMBLE_STATE = 1;
 	public static int DOUBLE_JUMBLE_STATE = 2;
-	public static int SINLGE_BLIND_JUMBLE_STATE = 3;
+	public static int SINGLE_BLIND_JUMBLE_STATE = 3;
 	public static int DOUBLE_BLIND_JUMBLE_STATE = 4;
 	private static float singleSpeed = 7.3f;
 	private static float doubleSpeed = 6.5f;
@@ -103,7 +103,7 @@ public class UFOCatcherJumbler : MonoBehaviour {
 	
 	public void blindJumble()
 	{
-		state = SINLGE_BLIND_JUMBLE_STATE;
+		state = SINGLE_BLIND_JUMBLE_STATE;
 		if(!stoppedByPowerUp)
 		{
 			moveToStart();
@@ -165,7 +165,7 @@ public class UFOCatcherJumbler : MonoBehaviour {
 		return isMoving;
 	}
 	
-	public void setStoppedbyPowerUp(bool pBool)
+	public void setStoppedByPowerUp(bool pBool)
 	{
 		stoppedByPowerUp = pBool;
 		if(pBool)
@@ -189,7 +189,7 @@ public class UFOCatcherJumbler : MonoBehaviour {
 			{
 				doubleJumble();
 			}
-			else if(state == SINLGE_BLIND_JUMBLE_STATE)
+			else if(state == SINGLE_BLIND_JUMBLE_STATE)
 			{
 				blindJumble();
 			}

@@ -20,8 +20,8 @@ public class UFOCatcherPauseTouchArea : MonoBehaviour, ITouchable2D
 		GameObject g = GameObject.Find("GameMode");
 		gameModeRef = g.GetComponent<UFOCatcherGameMode>();
 		
-		GameObject a = GameObject.Find("PlushyGenerator");
-		generatorRef = a.GetComponent<UFOCatcherPlushyGenerator>();
+		GameObject p = GameObject.Find("PlushyGenerator");
+		generatorRef = p.GetComponent<UFOCatcherPlushyGenerator>();
 		
 		GameObject s = GameObject.Find("Start");
 		startRef = s.GetComponent<UFOCatcherStartTouchArea>();

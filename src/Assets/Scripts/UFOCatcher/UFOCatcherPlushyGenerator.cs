@@ -137,8 +137,8 @@ public class UFOCatcherPlushyGenerator : MonoBehaviour {
 	public int choosePlushy(){
 		if (level != 11) {
 			int randomIndex = UnityEngine.Random.Range(0,myPlushies.Count);//kind of wastefule about to see what type it is
-			GameObject[] plushies = myPlushies.ToArray();
-			UFOCatcherPlushy randomPlushy = plushies[randomIndex].GetComponent<UFOCatcherPlushy>();
+			GameObject[] currentPlushies = myPlushies.ToArray();
+			UFOCatcherPlushy randomPlushy = currentPlushies[randomIndex].GetComponent<UFOCatcherPlushy>();
 			int randPlushyType = randomPlushy.type;
 			return randPlushyType;
 		} else {
@@ -150,8 +150,8 @@ public class UFOCatcherPlushyGenerator : MonoBehaviour {
 			//dont catch last space plushy, must catch bonus spaceplushy
 			do {
 				int randomIndex = UnityEngine.Random.Range(0,myPlushies.Count);//kind of wastefule about to see what type it is
-				GameObject[] plushies = myPlushies.ToArray();
-				UFOCatcherPlushy randomPlushy = plushies[randomIndex].GetComponent<UFOCatcherPlushy>();
+				GameObject[] currentPlushies = myPlushies.ToArray();
+				UFOCatcherPlushy randomPlushy = currentPlushies[randomIndex].GetComponent<UFOCatcherPlushy>();
 				randPlushyType = randomPlushy.type;
 			} while(randPlushyType == 19);
 			return randPlushyType;

@@ -82,22 +82,22 @@ public class UFOCatcherWin : MonoBehaviour {
 		//calculate the edited credits
 
 		if (level != 11) {
-			int creditsWon =  (2 + level)  - (3 -triesRef.tries);
-			GameModeAndLevel.current.setCredits (creditsWon);
+			int levelCredits =  (2 + level)  - (3 -triesRef.tries);
+			GameModeAndLevel.current.addCredits (levelCredits);
 
-			creditsWonString = "CREDITS WON: " + creditsWon.ToString();
+			creditsWonString = "CREDITS WON: " + levelCredits.ToString();
 		} 
 		else {
-			int creditsWon = 15 - (3 - triesRef.tries);
-			GameModeAndLevel.current.setCredits (creditsWon);
-			creditsWonString = "CREDITS WON: " + creditsWon.ToString();
+			int levelCredits = 15 - (3 - triesRef.tries);
+			GameModeAndLevel.current.addCredits (levelCredits);
+			creditsWonString = "CREDITS WON: " + levelCredits.ToString();
 		}
 
 
 		//other ways of winning creditsss
 		//caught credits
 		if(coinGenRef.getCreditsCaught() >0){
-			GameModeAndLevel.current.setCredits(coinGenRef.getCreditsCaught());
+			GameModeAndLevel.current.addCredits(coinGenRef.getCreditsCaught());
 			creditsWonString = creditsWonString + "+" + coinGenRef.getCreditsCaught().ToString();
 		}
 
@@ -107,7 +107,7 @@ public class UFOCatcherWin : MonoBehaviour {
 		if (!GameModeAndLevel.current.gameModes [mode - 1].getIsSetComplete () && GameModeAndLevel.current.gameModes [mode - 1].areAllPlushiesCaught ()) {
 			Instantiate(bonusPlushy);
 			completeSetRend.enabled =true;
-			GameModeAndLevel.current.setCredits(50);
+			GameModeAndLevel.current.addCredits(50);
 			creditsWonString = creditsWonString + "+50";
 		}
 
@@ -115,7 +115,7 @@ public class UFOCatcherWin : MonoBehaviour {
 		if (!GameModeAndLevel.current.gameModes [mode - 1].getIsPerfectScore () && GameModeAndLevel.current.gameModes [mode - 1].checkPerfectScore ()) {
 			
 			perfectScoreRend.enabled =true;
-			GameModeAndLevel.current.setCredits(50);	
+			GameModeAndLevel.current.addCredits(50);	
 			creditsWonString = creditsWonString + "+50";
 		} 
 

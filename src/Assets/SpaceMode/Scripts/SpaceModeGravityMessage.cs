@@ -30,9 +30,9 @@ public class SpaceModeGravityMessage : MonoBehaviour {
 		}
 	}
 
-	public void setGravityMessage( int pInt ){
-		gravity = pInt;
-		rend.sprite = gravityMessageSprites[pInt];
+	public void setGravityMessage( int pGravity ){
+		gravity = pGravity;
+		rend.sprite = gravityMessageSprites[pGravity];
 	}
 
 	public int getGravity(){

@@ -22,12 +22,12 @@ public class SpaceModeHints : MonoBehaviour {
 			PlayerPrefs.SetString( "SpaceModeHint2", "enabled" );
 		}
 
-		GameObject obj = GameObject.Find( "GameMode" );
-		modeRef = obj.GetComponent<UFOCatcherGameMode>();
-		GameObject obj2 = GameObject.Find( "Claw" );
-		clawRef = obj2.GetComponent<UFOCatcherClaw>();
-		GameObject obj3 = GameObject.Find( "PauseButton" );
-		pauseRef = obj3.GetComponent<UFOCatcherPauseTouchArea>();
+		GameObject gameModeObj = GameObject.Find( "GameMode" );
+		modeRef = gameModeObj.GetComponent<UFOCatcherGameMode>();
+		GameObject clawObj = GameObject.Find( "Claw" );
+		clawRef = clawObj.GetComponent<UFOCatcherClaw>();
+		GameObject pauseObj = GameObject.Find( "PauseButton" );
+		pauseRef = pauseObj.GetComponent<UFOCatcherPauseTouchArea>();
 		level = GameModeAndLevel.current.getCurrentLevel();
 	}
 	

@@ -35,7 +35,7 @@ public class LifePowerUp : UFOCatcherPlushy {
 	private IEnumerator checkPowerUp(){
 		yield return new WaitForSeconds(0.2f);
 		correctSignRend.enabled = true;
-		powerUpsRef.caughtlifePowerUp();
+		powerUpsRef.caughtLifePowerUp();
 		
 		yield return new WaitForSeconds(1f);
 		correctSignRend.enabled = false;

@@ -66,7 +66,7 @@ public class PowerUpsMenu : MonoBehaviour {
 		}
 	}
 	
-	public void caughtlifePowerUp(){
+	public void caughtLifePowerUp(){
 		GameModeAndLevel.current.powerUps.increaseCount(PowerUps.POWERUP_LIFE);
 		lifeButtonRef.updateText();
 		

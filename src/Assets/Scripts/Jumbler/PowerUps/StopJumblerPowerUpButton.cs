@@ -38,16 +38,16 @@ public class StopJumblerPowerUpButton : MonoBehaviour, ITouchable2D{
 	
 	private IEnumerator stopJumblersTimer(){
 		yield return new WaitForSeconds(10f);
-		jumbler1Ref.setStoppedbyPowerUp(false);
-		jumbler2Ref.setStoppedbyPowerUp(false);
+		jumbler1Ref.setStoppedByPowerUp(false);
+		jumbler2Ref.setStoppedByPowerUp(false);
 	}
 	
 	public void OnTouchBegan(Vector2 point) {
 		if(jumbler1Ref.getIsMoving() || jumbler2Ref.getIsMoving()){
 			if(!powerUpsMenuRef.getAnyButtonPressed() && GameModeAndLevel.current.powerUps.getCount(PowerUps.POWERUP_STOP_JUMBLER) > 0){
 				StartCoroutine(buttonPressed());
-				jumbler1Ref.setStoppedbyPowerUp(true);
-				jumbler2Ref.setStoppedbyPowerUp(true);
+				jumbler1Ref.setStoppedByPowerUp(true);
+				jumbler2Ref.setStoppedByPowerUp(true);
 
 				StartCoroutine(stopJumblersTimer());
 				

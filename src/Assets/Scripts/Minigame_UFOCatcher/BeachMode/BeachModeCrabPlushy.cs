@@ -129,9 +129,9 @@ public class BeachModeCrabPlushy : UFOCatcherPlushy
         }
     }
 
-    public void sortLayer(int pInt)
+    public void sortLayer(int pOrder)
     {
-        GetComponent<SpriteRenderer>().sortingOrder = pInt;
+        GetComponent<SpriteRenderer>().sortingOrder = pOrder;
     }
 
     private void walkLeft()

@@ -5,7 +5,7 @@ public class NormalModePlushyValues{
 	public static int HAMMY_PLUSHY_2 = 1;
 	public static int HAMMY_PLUSHY_3 = 2;
 	public static int HAMMY_PLUSHY_4 = 3;
-	public static int CORGI_PLUSHY_ = 4;
+	public static int CORGI_PLUSHY = 4;
 	public static int BERNESE_DOG_PLUSHY = 5;
 	public static int LABRADOR_PLUSHY = 6;
 	public static int JOHN_PLUSHY = 7;
