@@ -194,8 +194,7 @@ namespace UnityEngine
 			nextKeys = k;
 			nextKeys.Clear();
 
-			MonoBehaviour[] now = scripts.ToArray();
-			foreach (MonoBehaviour s in now)
+			foreach (MonoBehaviour s in scripts.ToArray())
 			{
 				if (s.started || !Runs(s, false)) continue;
 				s.started = true;

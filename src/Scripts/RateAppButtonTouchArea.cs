@@ -7,10 +7,6 @@ public class RateAppButtonTouchArea : MonoBehaviour, ITouchable2D
     private bool isPressed;
 
 
-    public RateAppButtonTouchArea()
-    {
-    }
-
     private void Start()
     {
         isPressed = false;

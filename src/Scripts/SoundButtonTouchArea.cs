@@ -8,10 +8,6 @@ public class SoundButtonTouchArea : MonoBehaviour, ITouchable2D
     private AudioSource buttonSound;
 
 
-    public SoundButtonTouchArea()
-    {
-    }
-
     private void Start()
     {
         buttonSound = GetComponent<AudioSource>();

@@ -67,10 +67,6 @@ public class StartClaw : MonoBehaviour
     public bool allPlushesCaught;
 
 
-    public StartClaw()
-    {
-    }
-
     private void Start()
     {
         startX = transform.position.x + 0.08f;

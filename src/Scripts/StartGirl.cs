@@ -13,10 +13,6 @@ public class StartGirl : MonoBehaviour
     private bool isSmiling;
 
 
-    public StartGirl()
-    {
-    }
-
     private void Start()
     {
         blinkTimer = blinkTime;

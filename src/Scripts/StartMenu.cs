@@ -6,10 +6,6 @@ public class StartMenu : MonoBehaviour
     private bool isMenuTouched;
 
 
-    public StartMenu()
-    {
-    }
-
     private void Start()
     {
         isMenuTouched = false;

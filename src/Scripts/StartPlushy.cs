@@ -28,10 +28,6 @@ public class StartPlushy : MonoBehaviour, ITouchable2D
     private bool isDroppedOnBarrier;
 
 
-    public StartPlushy()
-    {
-    }
-
     public virtual void Start()
     {
         GameObject clawObj = GameObject.Find("Claw");

@@ -174,10 +174,7 @@ public class UFOCatcherPlushy : MonoBehaviour {
 	
 	//plushy being jumo and bumped around by jumbler
 	private void jumble(int dir){
-		Vector2 plushyForce;
-
-		plushyForce = generateJumblerForce (dir);
-		GetComponent<Rigidbody2D> ().AddForce (plushyForce);
+		GetComponent<Rigidbody2D> ().AddForce (generateJumblerForce (dir));
 	}
 
 	private Vector2 generateJumblerForce(int dir){

@@ -139,8 +139,7 @@ public class UFOCatcherPlushyGenerator : MonoBehaviour {
 			int randomIndex = UnityEngine.Random.Range(0,myPlushies.Count);//kind of wastefule about to see what type it is
 			GameObject[] currentPlushies = myPlushies.ToArray();
 			UFOCatcherPlushy randomPlushy = currentPlushies[randomIndex].GetComponent<UFOCatcherPlushy>();
-			int randPlushyType = randomPlushy.type;
-			return randPlushyType;
+			return randomPlushy.type;
 		} else {
 			//last plushy has to be bonus type1 = 19
 			if(catchRef.plushiesToCatch ==1){

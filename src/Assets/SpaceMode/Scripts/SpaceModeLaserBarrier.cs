@@ -16,7 +16,7 @@ public class SpaceModeLaserBarrier : MonoBehaviour {
 			} else {
 				n = 1.0f;
 			}
-			other.gameObject.GetComponent<Rigidbody2D>().AddForce( new Vector2( (float)Random.Range( 50, 70 ), n*Random.Range( 50, 70 ) ) );
+			other.gameObject.GetComponent<Rigidbody2D>().AddForce( new Vector2( Random.Range( 50, 70 ), n*Random.Range( 50, 70 ) ) );
 		}
 	}
 	
@@ -30,7 +30,7 @@ public class SpaceModeLaserBarrier : MonoBehaviour {
 			} else {
 				n = 1.0f;
 			}
-			other.gameObject.GetComponent<Rigidbody2D>().AddForce( new Vector2( (float)Random.Range( 50, 70 ), n*Random.Range( 50, 70 ) ) );
+			other.gameObject.GetComponent<Rigidbody2D>().AddForce( new Vector2( Random.Range( 50, 70 ), n*Random.Range( 50, 70 ) ) );
 		}
 	}
 
