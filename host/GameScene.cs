@@ -162,8 +162,8 @@ public static class GameScene
 
 	public static Sprite[] PlushySprites(int mode)
 	{
-		Sprite[] sprites = new Sprite[20];
-		for (int t = 0; t < 20; t++)
+		Sprite[] sprites = new Sprite[GameMode.NUM_OF_PLUSHIES];
+		for (int t = 0; t < GameMode.NUM_OF_PLUSHIES; t++)
 		{
 			sprites[t] = new Sprite(PlushyName(mode, t));
 		}
@@ -227,8 +227,8 @@ public static class GameScene
 		GameObject sign = Make.Obj("BonusPlushySign", 6f, 4.5f, win);
 		UFOCatcherBonusPlushySign signScript = sign.AddComponent<UFOCatcherBonusPlushySign>();
 		signScript.bonusPlushyRend = Make.Sprite(sign, "bonus plushy sign", 42);
-		signScript.bonusPlushies = new Sprite[6];
-		for (int m = 0; m < 6; m++)
+		signScript.bonusPlushies = new Sprite[GameModeAndLevel.NUM_OF_GAME_MODES];
+		for (int m = 0; m < GameModeAndLevel.NUM_OF_GAME_MODES; m++)
 		{
 			signScript.bonusPlushies[m] = new Sprite(MODE_NAMES[m] + " bonus plushy");
 		}

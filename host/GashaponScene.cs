@@ -37,7 +37,7 @@ public static class GashaponScene
 		GameObject prize = Make.Obj("Prize", 0f, -1f, openGacha);
 		Make.Sprite(prize, "prize0", 3);
 		GashaponPrize gashaponPrize = prize.AddComponent<GashaponPrize>();
-		gashaponPrize.prizes = Make.Sprites("prize", 50);
+		gashaponPrize.prizes = Make.Sprites("prize", GashaponMode.NUM_OF_PRIZES);
 		gashaponPrize.bonusGacha = Make.Prefab(bonus);
 
 		GameObject playAgain = Make.Button("PlayAgain", "play_again_button", 0f, -4f, 2f, 1f);

@@ -95,9 +95,9 @@ public static class ModeScenes
 	static void Normal(GameObject generator)
 	{
 		NormalModePlushyGenerator gen = Generator<NormalModePlushyGenerator>(generator, 1, WIDTHS, 19, 20);
-		GameObject car = GameScene.NewPlushy<NormalModeCarPlushy>(GameScene.PlushyName(1, 19), 19, 2.4f, 1.2f, 0.3f);
+		GameObject car = GameScene.NewPlushy<NormalModeCarPlushy>(GameScene.PlushyName(1, NormalModePlushyValues.CAR_HAMMY_PLUSHY), NormalModePlushyValues.CAR_HAMMY_PLUSHY, 2.4f, 1.2f, 0.3f);
 		car.AddComponent<Animator>();
-		gen.plushies[19] = Make.Prefab(car);
+		gen.plushies[NormalModePlushyValues.CAR_HAMMY_PLUSHY] = Make.Prefab(car);
 		gen.staticBarriers = new GameObject[] { StaticBarrier("static barrier", 2.5f, 0.5f) };
 		gen.movingBarriers = new GameObject[] {
 			MovingBarrier<NormalModePlatformBarrier>("platform", NormalModePlatformBarrier.PLATFORM_WIDTH, NormalModePlatformBarrier.PLATFORM_HEIGHT, true),
@@ -177,7 +177,7 @@ public static class ModeScenes
 	static void Space(GameObject generator)
 	{
 		SpaceModePlushyGenerator gen = generator.AddComponent<SpaceModePlushyGenerator>();
-		gen.plushies = new GameObject[20];
+		gen.plushies = new GameObject[GameMode.NUM_OF_PLUSHIES];
 		for (int t = 0; t < 19; t++)
 		{
 			gen.plushies[t] = Make.Prefab(SpacePlushy(GameScene.NewPlushy<UFOCatcherPlushy>(

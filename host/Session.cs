@@ -68,7 +68,7 @@ public class Session
 			return 4;
 		}
 		if (words.Count == 3 && words[0] == "game" && int.TryParse(words[1], out mode) && int.TryParse(words[2], out level)
-			&& mode >= 1 && mode <= 6 && level >= 1 && level <= 11)
+			&& mode >= 1 && mode <= GameModeAndLevel.NUM_OF_GAME_MODES && level >= 1 && level <= GameMode.NUM_OF_LEVELS)
 		{
 			return 5 + mode;
 		}

@@ -60,7 +60,7 @@ public class GashaponPrize : MonoBehaviour {
 	}
 
 	void chooseGacha() {	
-		prize = Random.Range(0, 50);
+		prize = Random.Range(0, GashaponMode.NUM_OF_PRIZES);
 		//If the prize random has more then or equal to the prizeLimit
 		if(GameModeAndLevel.current.gashaponMode.getCount(prize) >= 5) {
 			if(reiterations < 3) {

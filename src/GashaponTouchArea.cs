@@ -52,7 +52,7 @@ public class GashaponTouchArea : MonoBehaviour, ITouchable2D {
 
 	public void OnTouchBegan(Vector2 point) {	
 		if(!playTouched && !gameModesButtonRef.getIsAnyButtonPressed()) {
-			if(GameModeAndLevel.current.getCredits() >= 25) {
+			if(GameModeAndLevel.current.getCredits() >= GashaponCoin.COIN_CREDITS) {
 				gameModesButtonRef.disable();
 				prizeCollButtonRef.disable();
 				playTouched = true;

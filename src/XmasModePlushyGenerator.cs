@@ -716,7 +716,7 @@ public class XmasModePlushyGenerator : UFOCatcherPlushyGenerator
 				jumbler1Ref.stop();
 				jumbler2Ref.stop();
 				boxPlushyRef.choosePlushy();
-				if (candyTop.getState() == 1) {
+				if (candyTop.getState() == UFOCatcherMovingPlatformBarrier.PLATFORM_STATE_MOVE_RIGHT) {
 					candyBottom.move(2);
 				} else {
 					candyBottom.move(1);

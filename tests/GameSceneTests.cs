@@ -372,13 +372,13 @@ public class GameSceneTests
 	{
 		Session s = Play();
 		GameMode normal = GameModeAndLevel.current.gameModes[0];
-		for (int t = 0; t < 20; t++)
+		for (int t = 0; t < GameMode.NUM_OF_PLUSHIES; t++)
 		{
 			normal.setCaughtPlushy(t);
 		}
-		for (int l = 1; l < 11; l++)
+		for (int l = 1; l < GameMode.NUM_OF_LEVELS; l++)
 		{
-			normal.setScore(l, 3);
+			normal.setScore(l, GameMode.MAX_SCORE);
 		}
 		string screen = WinNow(s, 3);
 		Assert.Contains("\"CREDITS WON: 3+50+50\"", screen);

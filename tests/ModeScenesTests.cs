@@ -70,9 +70,9 @@ public class ModeScenesTests
 	[Fact]
 	public void EveryLevelOfEveryModeStarts_Level11EndsOnTheBonusPlushy()
 	{
-		for (int mode = 1; mode <= 6; mode++)
+		for (int mode = 1; mode <= GameModeAndLevel.NUM_OF_GAME_MODES; mode++)
 		{
-			for (int level = 1; level <= 11; level++)
+			for (int level = 1; level <= GameMode.NUM_OF_LEVELS; level++)
 			{
 				Session s = Play(mode, level);
 				NoError(s.Run("wait 1"));

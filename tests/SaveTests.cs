@@ -59,14 +59,14 @@ public class SaveTests
 	public void PerfectScorePaysOnceWhenEveryLevelHasThreeStars()
 	{
 		GameMode mode = Fresh().gameModes[5];
-		for (int i = 0; i < 11; i++)
+		for (int i = 0; i < GameMode.NUM_OF_LEVELS; i++)
 		{
-			mode.setScore(i, 3);
+			mode.setScore(i, GameMode.MAX_SCORE);
 		}
 		mode.setScore(10, 2);
 		Assert.False(mode.checkPerfectScore());
 		Assert.False(mode.getIsPerfectScore());
-		mode.setScore(10, 3);
+		mode.setScore(10, GameMode.MAX_SCORE);
 		Assert.True(!mode.getIsPerfectScore() && mode.checkPerfectScore());
 		Assert.False(!mode.getIsPerfectScore() && mode.checkPerfectScore());
 	}

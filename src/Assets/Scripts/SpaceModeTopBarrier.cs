@@ -18,7 +18,7 @@ public class SpaceModeTopBarrier : MonoBehaviour {
     {
         if (coll.gameObject.CompareTag("Plushy"))
         {
-			if (mode == 0)
+			if (mode == MOON_GRAVITY_MODE)
 			{
 				plushyGeneratorRef.setGravityToMoon();
 			}

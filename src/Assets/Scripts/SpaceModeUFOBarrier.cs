@@ -328,11 +328,11 @@ public class SpaceModeUFOBarrier : UFOCatcherPlushy {
     private void setPlushyFree()
     {
         plushyRef.state = UFOCatcherPlushy.STATE_FREE;
-        if (gravityMessageRef.getGravity() == 0)
+        if (gravityMessageRef.getGravity() == SpaceModeGravityMessage.EARTH_GRAVITY)
         {
             plushyRef.GetComponent<Rigidbody2D>().gravityScale = 1.0f;
         }
-        else if (gravityMessageRef.getGravity() == 1)
+        else if (gravityMessageRef.getGravity() == SpaceModeGravityMessage.MOON_GRAVITY)
         {
 			plushyRef.GetComponent<Rigidbody2D>().gravityScale = 0.16534f;
 		}

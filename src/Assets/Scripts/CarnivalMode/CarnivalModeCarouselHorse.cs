@@ -56,7 +56,7 @@ public class CarnivalModeCarouselHorse : MonoBehaviour {
 		{
 			isOverlap = true;
 			if(transform.position.y + height/2f - 0.17f <= 
-				clawRef.transform.position.y - 1.245f + 0.2f && clawRef.state == UFOCatcherClaw.CLAW_STATE_CATCH
+				clawRef.transform.position.y - UFOCatcherClaw.TIPS_OFFSET_Y + 0.2f && clawRef.state == UFOCatcherClaw.CLAW_STATE_CATCH
 				&& clawRef.getIsTransparent() == false)
 				
 			{

@@ -53,7 +53,7 @@ public class UFOCatcherMovingPlatformBarrier : MonoBehaviour
 		{	
 			isOverlap = true;
 			
-			if(transform.position.y + (height / 2) <= clawRef.transform.position.y - 1.245f + 0.2f 
+			if(transform.position.y + (height / 2) <= clawRef.transform.position.y - UFOCatcherClaw.TIPS_OFFSET_Y + 0.2f 
 				&& clawRef.state == UFOCatcherClaw.CLAW_STATE_CATCH
 					&& !clawRef.getIsTransparent())
 			{

@@ -11,7 +11,7 @@ public class UFOCatcherNextLevelTouchArea : MonoBehaviour, ITouchable2D
 	void Start () 
 	{
 		playAgainRef = playAgain.GetComponent<UFOCatcherPlayAgainTouchArea>();
-		if(GameModeAndLevel.current.getCurrentLevel() == 11)
+		if(GameModeAndLevel.current.getCurrentLevel() == GameMode.NUM_OF_LEVELS)
 		{
 			GetComponent<SpriteRenderer>().enabled = false;
 			GetComponent<Collider2D>().enabled = false;

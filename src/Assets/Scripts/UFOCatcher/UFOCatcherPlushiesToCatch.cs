@@ -23,7 +23,7 @@ public class UFOCatcherPlushiesToCatch : MonoBehaviour
 	
 	public void show(int pLevel)
 	{
-		if(GameModeAndLevel.current.getCurrentMode() == 4 || GameModeAndLevel.current.getCurrentMode() == 5)
+		if(GameModeAndLevel.current.getCurrentMode() == 4 || GameModeAndLevel.current.getCurrentMode() == GameModeAndLevel.GAME_MODE_CARNIVAL)
 		{
 			plushiesToCatchText.color = new Color(1.0f,0.949f,0);
 		}
