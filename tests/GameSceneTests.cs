@@ -2,7 +2,7 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// The UFO catcher scene in Normal mode (`game 1 LEVEL`), played through the host: jobs 7-14 and 17.
+// The UFO catcher scene in Normal mode (`game 1 LEVEL`), played through the host.
 public class GameSceneTests
 {
 	// A new phone with the sound on (as the title screen leaves it), the game opened and Start tapped.
@@ -75,7 +75,7 @@ public class GameSceneTests
 		return output;
 	}
 
-	// Job 7: Start sets the level up.
+	// Start sets the level up.
 	[Fact]
 	public void StartShowsLevelHeartsCountTargetPlushiesAndDrops()
 	{
@@ -93,7 +93,7 @@ public class GameSceneTests
 		Assert.Single(Find<PowerUpsMenu>("PowerUps").powerUpsList);
 	}
 
-	// Job 8: the arrows bring the claw over the target; caught and dropped in the bin: good job.
+	// The arrows bring the claw over the target; caught and dropped in the bin: good job.
 	[Fact]
 	public void TargetCaughtAndDroppedInTheBinCountsDownAndPicksTheNext()
 	{
@@ -109,7 +109,7 @@ public class GameSceneTests
 		Assert.Equal(3, Tries.tries);
 	}
 
-	// Job 9: a plushy of another type costs a heart and shows the wrong sign.
+	// A plushy of another type costs a heart and shows the wrong sign.
 	[Fact]
 	public void WrongPlushyInTheBinCostsAHeart()
 	{
@@ -123,7 +123,7 @@ public class GameSceneTests
 		Assert.Equal(3, ToCatch.plushiesToCatch);
 	}
 
-	// Job 10: the last target caught wins: stars, credits won and total, saved; Next Level loads level 2.
+	// The last target caught wins: stars, credits won and total, saved; Next Level loads level 2.
 	[Fact]
 	public void WinShowsStarsAndCreditsSavesAndNextLevelLoadsTheNextLevel()
 	{
@@ -144,7 +144,7 @@ public class GameSceneTests
 		Assert.Contains("\"LEVEL: 2\"", s.Run("show"));
 	}
 
-	// Job 11: the third wrong plushy: jumblers stop, the lose screen, the level's score 0 saved.
+	// The third wrong plushy: jumblers stop, the lose screen, the level's score 0 saved.
 	[Fact]
 	public void ThreeWrongPlushiesLoseStopTheJumblersAndSaveScoreZero()
 	{
@@ -166,7 +166,7 @@ public class GameSceneTests
 		Assert.Contains("game: ready", s.Run("show"));
 	}
 
-	// Job 12: the pause button, Escape and going to the background each pause: time stands still,
+	// The pause button, Escape and going to the background each pause: time stands still,
 	// sound is paused, and the next touch only closes the pause menu; the game goes on where it was.
 	[Theory]
 	[InlineData("tap PauseButton")]
@@ -195,7 +195,7 @@ public class GameSceneTests
 		Assert.True(Claw.transform.position.y < y);
 	}
 
-	// Job 13: a power-up caught and dropped in the bin: its count + 1, shown and saved.
+	// A power-up caught and dropped in the bin: its count + 1, shown and saved.
 	[Fact]
 	public void PowerUpDroppedInTheBinCountsUpAndIsSaved()
 	{
@@ -212,7 +212,7 @@ public class GameSceneTests
 		Assert.Equal(3, Tries.tries);
 	}
 
-	// Job 13: Life gives a heart back, only with a count above 0 and below 3 hearts.
+	// Life gives a heart back, only with a count above 0 and below 3 hearts.
 	[Fact]
 	public void LifeGivesAHeartBackOnlyWithACountAndBelowThreeHearts()
 	{
@@ -233,7 +233,7 @@ public class GameSceneTests
 		Assert.Contains("PowerUps/LifePowerUp/Text (3.50, -8.50) \"x1\"", s.Run("show"));
 	}
 
-	// Job 13: Stop holds both jumblers at their ends for 10 s, only with a count above 0.
+	// Stop holds both jumblers at their ends for 10 s, only with a count above 0.
 	[Fact]
 	public void StopHoldsTheJumblersForTenSeconds()
 	{
@@ -280,7 +280,7 @@ public class GameSceneTests
 		return new float[] { lowest - UFOCatcherClaw.TIPS_OFFSET_Y, platform.transform.position.y + NormalModePlatformBarrier.PLATFORM_HEIGHT / 2f };
 	}
 
-	// Job 13: Transparent lets the claw pass through a platform for 10 s, only with a count above 0.
+	// Transparent lets the claw pass through a platform for 10 s, only with a count above 0.
 	[Fact]
 	public void TransparentClawPassesThePlatform()
 	{
@@ -298,7 +298,7 @@ public class GameSceneTests
 		Assert.False(Claw.getIsTransparent());
 	}
 
-	// Job 14: a credit coin dropped in the bin is one credit caught, added at the win.
+	// A credit coin dropped in the bin is one credit caught, added at the win.
 	[Fact]
 	public void CoinDroppedInTheBinAddsACreditAtTheWin()
 	{
@@ -317,7 +317,7 @@ public class GameSceneTests
 		Assert.Equal(4, SaveLoad.Load().getCredits());
 	}
 
-	// Job 17: on the 5th win the rate-game prompt; Yes opens the store page and never asks again,
+	// On the 5th win the rate-game prompt; Yes opens the store page and never asks again,
 	// Later starts the count again, Never never asks again.
 	[Theory]
 	[InlineData("Yes", "disabled", 5)]
@@ -338,7 +338,7 @@ public class GameSceneTests
 		Assert.Equal(games, PlayerPrefs.GetInt(RateGamePref.NUM_OF_GAMES_KEY));
 	}
 
-	// ---- the rules the jobs rest on ----
+	// ---- the rules these rest on ----
 
 	// Wins at once with that many hearts left (the last plushy of the level caught); returns the screen.
 	static string WinNow(Session s, int hearts)

@@ -33,7 +33,6 @@ public class GashaponSceneTests
 		return GameObject.Find(name).GetComponent<Text>().text;
 	}
 
-	// Job 5.
 	[Fact]
 	public void TwoPlaysSpendAndSave25Each_ThenTooFewCreditsShowTheHint()
 	{
@@ -88,7 +87,6 @@ public class GashaponSceneTests
 		Assert.Equal(1, GameModeAndLevel.current.gashaponMode.counts.Sum());
 	}
 
-	// Job 6.
 	[Fact]
 	public void ToGameModesLoadsScene3AndPrizeCollectionScene5()
 	{

@@ -29,7 +29,6 @@ public class HowToSceneTests
 		}
 	}
 
-	// Job 4.
 	[Fact]
 	public void NextAndBackTurnPagesOneToElevenAndTheMenuButtonGoesBackToTheTitle()
 	{

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 // The game scene in modes 2..6 (`game MODE LEVEL`, host/ModeScenes.cs), played through the host:
-// job 15 (each mode's obstacles) and job 16 (the mode hints), then the rules they rest on.
+// each mode's obstacles and the mode hints, then the rules they rest on.
 public class ModeScenesTests
 {
 	// The game opened on that mode and level and Start tapped; no error on the way.
@@ -65,7 +65,7 @@ public class ModeScenesTests
 		NoError(s.Run("tap CatchButton"));
 	}
 
-	// ---- job 15: every level of every mode starts, its obstacles act
+	// ---- every level of every mode starts, its obstacles act
 
 	[Fact]
 	public void EveryLevelOfEveryModeStarts_Level11EndsOnTheBonusPlushy()
@@ -264,7 +264,7 @@ public class ModeScenesTests
 		}
 	}
 
-	// ---- job 16: the hints show at Start and go when the claw moves or the game pauses
+	// ---- the hints show at Start and go when the claw moves or the game pauses
 
 	[Theory]
 	[InlineData(3, 5, "crab hint")]

@@ -22,7 +22,7 @@ public class StartSceneTests
 		return s.Run(FormattableString.Invariant($"tapat {p.x} {p.y}"));
 	}
 
-	// Job 1: each tapped plushy is fetched, dropped in the chute and removed; then the claw roams.
+	// Each tapped plushy is fetched, dropped in the chute and removed; then the claw roams.
 	[Fact]
 	public void TappedPlushiesAreFetchedToTheChuteAndRemoved_ThenTheClawRoams()
 	{
@@ -45,7 +45,7 @@ public class StartSceneTests
 		Assert.NotEqual(x, Claw().transform.position.x);
 	}
 
-	// Job 2: the sound button toggles "Sound", its sprite and volume, and the choice is kept.
+	// The sound button toggles "Sound", its sprite and volume, and the choice is kept.
 	[Fact]
 	public void SoundButtonTogglesAndTheChoiceIsKeptForTheNextRun()
 	{
@@ -62,7 +62,7 @@ public class StartSceneTests
 		Assert.Equal(1f, GameObject.Find("SoundButton").GetComponent<AudioSource>().volume);
 	}
 
-	// Job 3: the rate button opens the store page.
+	// The rate button opens the store page.
 	[Fact]
 	public void RateButtonOpensTheStorePage()
 	{
